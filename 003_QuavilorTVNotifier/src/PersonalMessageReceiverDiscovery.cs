@@ -1,0 +1,59 @@
+using System.Threading;
+using Velrevan.Upnp;
+
+namespace QuavilorTVNotifier
+{
+	/// <summary>
+	/// Polls for UPnP devices of the television type on a background thread until Stop is called.
+	/// </summary>
+	internal class PersonalMessageReceiverDiscovery
+	{
+		private UPnPControlPoint mCP1;
+		private UPnPDeviceHandler mCP1_Handler;        
+		private Thread th_Start;
+        private bool IsRunning; 
+
+		public PersonalMessageReceiverDiscovery(ListTVActivity context)
+		{
+            IsRunning = false;
+            mCP1_Handler = new UPnPDeviceHandler(context);
+		}
+        
+		public void Start()
+		{
+		    IsRunning = true;
+			th_Start = new Thread(StartHelper);
+			th_Start.Start();
+		}
+
+		/// <summary>
+		/// Stop blocks the caller until the polling thread finishes, which can take up to one sleep
+		/// interval.
+		/// </summary>
+		public void Stop()
+		{
+		    IsRunning = false;
+            if (mCP1 != null)
+                mCP1.Stop();
+            if (th_Start != null)
+		        th_Start.Join();
+		}
+
+		#region Private Methods
+
+		void StartHelper()
+		{
+			mCP1 = new UPnPControlPoint(Television.DeviceType , mCP1_Handler);
+		    while (IsRunning)
+		    {
+		        // Waits two seconds between refreshes, so discovery results arrive in batches.
+		        Thread.Sleep(2000);
+		        mCP1.Refresh();
+		    }
+			mCP1.Stop();
+            mCP1 = null;
+		}
+     
+		#endregion
+	}
+}
