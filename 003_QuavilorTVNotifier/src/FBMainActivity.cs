@@ -8,11 +8,9 @@ using Android.OS;
 using Android.Widget;
 using Facebook;
 using System.Collections.Generic;
-using Android.Text;
 using System.Dynamic;
 using Java.Net;
 using Android.Views;
-using Facebook.Utilities;
 using Newtonsoft.Json;
 using System.Collections;
 

@@ -1,7 +1,6 @@
 using System.IO.Compression;
 using Android.App;
 using Android.Util;
-using Android.Appwidget;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;

@@ -83,7 +83,7 @@ namespace QuavilorTVNotifier
 			this.objLock = new System.Object();
 			this.canRead = true;
 
-			if (this.GetString(Resource.String.debug_mode) == "false") 
+			if (this.GetString(Resource.String.debug_mode) == "true") 
 			{
 				for(int i=0; i<20;i++)
 				{
@@ -109,7 +109,7 @@ namespace QuavilorTVNotifier
 			PauseDisplay ();
 			pmd.Stop();
 
-			if (this.GetString(Resource.String.debug_mode) == "false") 
+			if (this.GetString(Resource.String.debug_mode) == "true") 
 			{
 				FileOperation.DeleteFile(this);
 			}

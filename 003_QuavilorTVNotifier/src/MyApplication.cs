@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 
-using DataLayout;
 
 using Newtonsoft.Json;
 

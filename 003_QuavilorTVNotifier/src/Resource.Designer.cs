@@ -917,6 +917,27 @@ namespace QuavilorTVNotifier
 			// aapt resource value: 0x7f020097
 			public const int WhatsappIcon = 2130837655;
 			
+			// aapt resource value: 0x7f020098
+			public const int FB = 2130837656;
+			
+			// aapt resource value: 0x7f020099
+			public const int ic_check = 2130837657;
+			
+			// aapt resource value: 0x7f02009a
+			public const int ic_minus = 2130837658;
+			
+			// aapt resource value: 0x7f02009b
+			public const int ic_ststvn = 2130837659;
+			
+			// aapt resource value: 0x7f02009c
+			public const int ic_tv = 2130837660;
+			
+			// aapt resource value: 0x7f02009d
+			public const int ic_tvblue = 2130837661;
+			
+			// aapt resource value: 0x7f02009e
+			public const int search2 = 2130837662;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1245,6 +1266,84 @@ namespace QuavilorTVNotifier
 			// aapt resource value: 0x7f050000
 			public const int wrap_content = 2131034112;
 			
+			// aapt resource value: 0x7f050069
+			public const int btnDeleteMessage = 2131034217;
+			
+			// aapt resource value: 0x7f05006a
+			public const int btnFBQuerySample = 2131034218;
+			
+			// aapt resource value: 0x7f05006b
+			public const int btnFbGraphApiSample = 2131034219;
+			
+			// aapt resource value: 0x7f05006c
+			public const int imageViewImage = 2131034220;
+			
+			// aapt resource value: 0x7f05006d
+			public const int imgv3rdParty = 2131034221;
+			
+			// aapt resource value: 0x7f05006e
+			public const int iv_Power = 2131034222;
+			
+			// aapt resource value: 0x7f05006f
+			public const int lstTVs = 2131034223;
+			
+			// aapt resource value: 0x7f050070
+			public const int menuAdd = 2131034224;
+			
+			// aapt resource value: 0x7f050071
+			public const int menuRefresh = 2131034225;
+			
+			// aapt resource value: 0x7f050072
+			public const int menuRemove = 2131034226;
+			
+			// aapt resource value: 0x7f050073
+			public const int menuSelectAll = 2131034227;
+			
+			// aapt resource value: 0x7f050074
+			public const int menuUnselectAll = 2131034228;
+			
+			// aapt resource value: 0x7f050075
+			public const int textViewTitle = 2131034229;
+			
+			// aapt resource value: 0x7f050076
+			public const int tvFriendlyName = 2131034230;
+			
+			// aapt resource value: 0x7f050077
+			public const int tvIP = 2131034231;
+			
+			// aapt resource value: 0x7f050078
+			public const int tvSerialNumber = 2131034232;
+			
+			// aapt resource value: 0x7f050079
+			public const int txt = 2131034233;
+			
+			// aapt resource value: 0x7f05007a
+			public const int txtLogin = 2131034234;
+			
+			// aapt resource value: 0x7f05007b
+			public const int txtPostToWall = 2131034235;
+			
+			// aapt resource value: 0x7f05007c
+			public const int txtTVName = 2131034236;
+			
+			// aapt resource value: 0x7f05007d
+			public const int txtUser = 2131034237;
+			
+			// aapt resource value: 0x7f05007e
+			public const int txtvAbout = 2131034238;
+			
+			// aapt resource value: 0x7f05007f
+			public const int txtvAccessibility = 2131034239;
+			
+			// aapt resource value: 0x7f050080
+			public const int txtvFeedback = 2131034240;
+			
+			// aapt resource value: 0x7f050081
+			public const int txtvHelp = 2131034241;
+			
+			// aapt resource value: 0x7f050082
+			public const int userImage = 2131034242;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1382,12 +1481,43 @@ namespace QuavilorTVNotifier
 			// aapt resource value: 0x7f030023
 			public const int TVInfo = 2130903075;
 			
+			// aapt resource value: 0x7f030024
+			public const int FBMain = 2130903076;
+			
+			// aapt resource value: 0x7f030025
+			public const int addtv = 2130903077;
+			
+			// aapt resource value: 0x7f030026
+			public const int gmail_config = 2130903078;
+			
+			// aapt resource value: 0x7f030027
+			public const int list_tv_layout = 2130903079;
+			
+			// aapt resource value: 0x7f030028
+			public const int settings = 2130903080;
+			
 			static Layout()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Layout()
+			{
+			}
+		}
+		
+		public class Menu
+		{
+			
+			// aapt resource value: 0x7f0b0000
+			public const int list_tv = 2131427328;
+			
+			static Menu()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu()
 			{
 			}
 		}
@@ -1460,6 +1590,21 @@ namespace QuavilorTVNotifier
 			
 			// aapt resource value: 0x7f04000f
 			public const int mainLabel = 2130968591;
+			
+			// aapt resource value: 0x7f040016
+			public const int FBAppId = 2130968598;
+			
+			// aapt resource value: 0x7f040017
+			public const int FBExtPermissions = 2130968599;
+			
+			// aapt resource value: 0x7f040018
+			public const int conf_devmode_enabled = 2130968600;
+			
+			// aapt resource value: 0x7f040019
+			public const int conf_website = 2130968601;
+			
+			// aapt resource value: 0x7f04001a
+			public const int debug_mode = 2130968602;
 			
 			static String()
 			{

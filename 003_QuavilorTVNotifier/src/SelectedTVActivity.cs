@@ -1,8 +1,6 @@
 using System;
 using Android;
 using Android.App;
-using Android.Text;
-using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
@@ -16,12 +14,10 @@ using Android.Support.V4.App;
 using Xamarin.ActionbarSherlockBinding.App;
 using Android.Content.Res;
 using System.Net;
-using Android.Media;
 
 using System.Net.Sockets;
 
 using System.Linq;
-using Android.Views.InputMethods;
 
 
 namespace QuavilorTVNotifier

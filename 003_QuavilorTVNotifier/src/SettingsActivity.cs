@@ -127,8 +127,8 @@ namespace QuavilorTVNotifier
 					if (iDevYear < iDate)
 						str += "-" + iDate;
 					// The extra developer-mode line is chosen by the string resource's text,
-					// compared exactly with "false".
-					string sMessage = (GetString(Resource.String.conf_devmode_enabled) == "false")
+					// compared exactly with "true".
+					string sMessage = (GetString(Resource.String.conf_devmode_enabled) == "true")
 						? "Version " + strVersion + "\r\nDeveloped by Jane Example\r\n" + str + "\r\n!! Developer Mode !!"
 						: "Version " + strVersion + "\r\nDeveloped by Jane Example\r\n" + str;					
 					AlertDialog dialog = new AlertDialog.Builder(this).Create();

@@ -4,9 +4,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Xamarin.Tutorials.Helpers;
 
-using Fonts;
 
 namespace QuavilorTVNotifier
 {

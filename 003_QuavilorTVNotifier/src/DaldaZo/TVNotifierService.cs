@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Android.OS;
 using Android.App;
 using Android.Net;
-using Android.Net.Wifi;
 using Android.Telephony;
 using Android.Content;
 

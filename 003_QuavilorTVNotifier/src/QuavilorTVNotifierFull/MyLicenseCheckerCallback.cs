@@ -3,7 +3,6 @@ using Android.Net;
 using Android.OS;
 using Android.Provider;
 using Com.Google.Android.Vending.Licensing;
-using Xamarin.Facebook;
 
 namespace QuavilorTVNotifierFull
 {
