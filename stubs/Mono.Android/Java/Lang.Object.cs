@@ -70,6 +70,12 @@ namespace Java.Lang
 		{
 		}
 
+		/// <summary>java.lang.Object.clone: a class that is not Cloneable refuses.</summary>
+		protected virtual Object Clone ()
+		{
+			throw new CloneNotSupportedException (GetType ().FullName);
+		}
+
 		public override string ToString ()
 		{
 			if (javaSide != null && !ReferenceEquals (javaSide, this))

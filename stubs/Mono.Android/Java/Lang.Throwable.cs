@@ -98,6 +98,12 @@ namespace Java.Lang
 		public RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("java/lang/CloneNotSupportedException", DoNotGenerateAcw = true)]
+	public class CloneNotSupportedException : Exception
+	{
+		public CloneNotSupportedException (string message) : base (message) { }
+	}
+
 	[Register ("java/lang/NullPointerException", DoNotGenerateAcw = true)]
 	public class NullPointerException : RuntimeException
 	{

@@ -146,6 +146,10 @@ namespace Android.Runtime
 		{
 			return handle == IntPtr.Zero ? null : new JavaArray<T> (handle, transfer);
 		}
+		public static IntPtr ToLocalJniHandle (IList<T> value)
+		{
+			return value is JavaArray<T> a ? JavaVM.AddRef (a.Handle) : value == null ? IntPtr.Zero : JNIEnv.NewArray (value.ToArray ());
+		}
 		public T this [int index] {
 			get => (T) JavaList.ToManaged (Java.GetValue (index), typeof (T));
 			set => Java.SetValue (JavaVM.FromJava (JavaVM.ToJava (value), Java.GetType ().GetElementType ()), index);
