@@ -112,13 +112,4 @@ namespace Velrevan.ILib {
 		}
 
 	}
-
-	[global::Android.Runtime.Register ("velrevan/ILib/RunnableWithParametersHandler", DoNotGenerateAcw=true)]
-	public interface IRunnableWithParametersHandler : IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='velrevan.ILib']/interface[@name='RunnableWithParametersHandler']/method[@name='run' and count(parameter)=1 and parameter[1][@type='java.lang.Object[]']]"
-		[Register ("run", "([Ljava/lang/Object;)V", "GetRun_arrayLjava_lang_Object_Handler")]
-		void Run (params global::Java.Lang.Object[] p0);
-
-	}
 }

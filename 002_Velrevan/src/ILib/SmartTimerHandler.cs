@@ -99,13 +99,4 @@ namespace Velrevan.ILib {
 		}
 
 	}
-
-	[global::Android.Runtime.Register ("velrevan/ILib/SmartTimerHandler", DoNotGenerateAcw=true)]
-	public interface ISmartTimerHandler : IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='velrevan.ILib']/interface[@name='SmartTimerHandler']/method[@name='OnSmartTimerExpired' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
-		[Register ("OnSmartTimerExpired", "(Ljava/lang/Object;)V", "GetOnSmartTimerExpired_Ljava_lang_Object_Handler")]
-		void OnSmartTimerExpired (global::Java.Lang.Object p0);
-
-	}
 }

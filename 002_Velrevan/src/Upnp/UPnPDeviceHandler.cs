@@ -2,20 +2,6 @@ using System;
 using Android.Runtime;
 
 namespace Velrevan.Upnp {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='velrevan.upnp']/interface[@name='UPnPDeviceHandler']"
-	[Register ("velrevan/upnp/UPnPDeviceHandler", DoNotGenerateAcw=true)]
-	interface IUPnPDeviceHandler : IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='velrevan.upnp']/interface[@name='UPnPDeviceHandler']/method[@name='OnAddedDevice' and count(parameter)=1 and parameter[1][@type='velrevan.upnp.UPnPDevice']]"
-		[Register ("OnAddedDevice", "(Lvelrevan/upnp/UPnPDevice;)V", "GetOnAddedDevice_Lvelrevan_upnp_UPnPDevice_Handler")]
-		void OnAddedDevice (global::Velrevan.Upnp.UPnPDevice p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='velrevan.upnp']/interface[@name='UPnPDeviceHandler']/method[@name='OnRemovedDevice' and count(parameter)=1 and parameter[1][@type='velrevan.upnp.UPnPDevice']]"
-		[Register ("OnRemovedDevice", "(Lvelrevan/upnp/UPnPDevice;)V", "GetOnRemovedDevice_Lvelrevan_upnp_UPnPDevice_Handler")]
-		void OnRemovedDevice (global::Velrevan.Upnp.UPnPDevice p0);
-
-	}
-
 	/// <summary>
 	/// Invoker that wraps a Java object implementing UPnPDeviceHandler so managed code can call its
 	/// two callbacks through JNI.
