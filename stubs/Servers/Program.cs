@@ -94,7 +94,7 @@ namespace Servers
 					Console.WriteLine("Mail feed of " + mailArgs[1] + " at " + mail.Url + " (set GMAIL_FEED_URL=" + mail.Url + ")");
 				}
 			}
-			catch (Exception e) when (e is System.Net.Sockets.SocketException || e is FormatException)
+			catch (Exception e)
 			{
 				Console.Error.WriteLine("error: " + e.Message);
 				Stop();
