@@ -79,6 +79,23 @@ namespace Android.App
 				Current = null;
 		}
 
+		/// <summary>The user leaves every screen of the app: each activity is paused, stopped and destroyed.</summary>
+		internal void CloseAll ()
+		{
+			Looper.Invoke (() => {
+				while (Top != null) {
+					var a = Top;
+					a.PerformPause ();
+					Stack.Remove (a);
+					a.PerformStop ();
+					a.PerformDestroy ();
+				}
+				lock (Dialogs)
+					Dialogs.Clear ();
+				return 0;
+			});
+		}
+
 		internal static void Crash (System.Exception e)
 		{
 			PhoneSystem.Log ("CRASH: " + e);
@@ -361,6 +378,23 @@ namespace Android.App
 		internal static readonly List<string> Toasts = new List<string> ();
 		internal static readonly List<System.Exception> Crashes = new List<System.Exception> ();
 		internal static Action<string> Output = _ => { };
+
+		/// <summary>A new device: empty tables, no sticky broadcasts, its files under the given folder.</summary>
+		internal static void Reset (string dataDir)
+		{
+			DataDir = dataDir;
+			CallState = CallState.Idle;
+			IncomingNumber = null;
+			AccessibilityOn = false;
+			lock (Sticky)
+				Sticky.Clear ();
+			foreach (var t in Tables.Values)
+				lock (t)
+					t.Clear ();
+			lock (Toasts)
+				Toasts.Clear ();
+			Crashes.Clear ();
+		}
 
 		internal static void Log (string line)
 		{

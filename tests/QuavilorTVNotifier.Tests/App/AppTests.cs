@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using Device;
+using Xunit;
+
+namespace QuavilorTVNotifier.Tests.App
+{
+	/// <summary>The app on the phone stand-in, driven as its user drives it. One phone at a time.</summary>
+	[Collection ("Phone")]
+	public sealed class AppTests : IDisposable
+	{
+		readonly Phone phone = new Phone (Path.Combine (Path.GetTempPath (), "qtvn-app-" + Guid.NewGuid ().ToString ("N")));
+
+		public AppTests () => phone.Start ();
+
+		public void Dispose ()
+		{
+			phone.Dispose ();
+			Directory.Delete (phone.DataDir, true);
+		}
+
+		string SettingsFile => Directory.GetFiles (phone.DataDir, "QuavilorNotifierConfig.txt", SearchOption.AllDirectories).SingleOrDefault ();
+
+		// A1
+		[Fact]
+		public void MainScreenOpensWithItsButtons ()
+		{
+			Assert.Equal ("MainActivity", phone.Activity);
+			foreach (var id in new [] { "btnListTVs", "btnNotifyOptions", "btnFacebook", "btnStart", "btnStop", "btnTestSMS", "btnTestIncoming", "btnTestReminder" })
+				Assert.StartsWith (id + " Button", phone.Shows (id));
+			Assert.Empty (phone.Crashes);
+		}
+
+		// A2
+		[Theory]
+		[InlineData ("btnStart")]
+		[InlineData ("btnTestSMS")]
+		[InlineData ("btnTestIncoming")]
+		[InlineData ("btnTestReminder")]
+		public void RefusedLicenceShowsBuyFullVersion (string feature)
+		{
+			phone.Tap (feature);
+			Assert.Contains ("please buy the full version", phone.Screen ());
+			Assert.Empty (phone.Services);
+			phone.Button ("Buy Now");
+			Assert.Contains (phone.Log, l => l.StartsWith ("started outside the app: Intent { android.intent.action.VIEW"));
+		}
+
+		// A8
+		[Fact]
+		public void SettingsBoxesAreSavedAndRestored ()
+		{
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap ("chkNotifyCall");
+			phone.Tap ("chkNotifyBatteryLevel");
+			phone.Back ();
+			phone.Tap ("btnNotifyOptions");
+			Assert.Contains ("[x]", phone.Shows ("chkNotifyCall"));
+			Assert.Contains ("[x]", phone.Shows ("chkNotifyBatteryLevel"));
+			Assert.Contains ("[ ]", phone.Shows ("chkNotifySMS"));
+			Assert.Contains ("NotifyCall=True", File.ReadAllText (SettingsFile));
+		}
+
+		[Theory]
+		[InlineData ("chkNotifyCall", "android.intent.action.PHONE_STATE")]
+		[InlineData ("chkNotifySMS", "android.provider.Telephony.SMS_RECEIVED")]
+		[InlineData ("chkNotifyReminder", "android.intent.action.EVENT_REMINDER")]
+		[InlineData ("chkNotifyBatteryLevel", "android.intent.action.BATTERY_LOW")]
+		public void BoxesStartAndStopTheirReceiversWhenBound (string box, string action)
+		{
+			phone.StartService ("daldazo.TVNotifierService");
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap (box);
+			Assert.Contains (action, phone.Receivers);
+			phone.Tap (box);
+			Assert.DoesNotContain (action, phone.Receivers);
+		}
+
+		[Fact]
+		public void WithoutTheServiceBoxesOnlyChangeTheSetting ()
+		{
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap ("chkNotifySMS");
+			Assert.Empty (phone.Receivers);
+			phone.Back ();
+			Assert.Contains ("NotifySMS=True", File.ReadAllText (SettingsFile));
+		}
+
+		// A10
+		[Fact]
+		public void AboutShowsTheVersionAndHelpItsText ()
+		{
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap ("txtvAbout");
+			var about = phone.Screen ();
+			Assert.Contains ("Version 1.0", about);
+			Assert.DoesNotContain ("Developer Mode", about);
+			phone.Button ("OK");
+			phone.Tap ("txtvHelp");
+			Assert.Equal ("HelpActivity", phone.Activity);
+			Assert.Contains ("Click Start Service.", phone.Shows ("txt"));
+		}
+
+		[Theory]
+		[InlineData ("txtvFeedback", "android.intent.action.VIEW https://example.com/feedback")]
+		[InlineData ("txtvAccessibility", "android.settings.ACCESSIBILITY_SETTINGS")]
+		public void FeedbackAndAccessibilityStartTheirIntents (string item, string intent)
+		{
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap (item);
+			Assert.Contains ("started outside the app: Intent { " + intent + " }", phone.Log);
+			phone.Back ();
+			Assert.Equal ("SettingsActivity", phone.Activity);
+		}
+	}
+}
