@@ -322,7 +322,7 @@ namespace QuavilorTVNotifier
 						var profileInfo = fb.Get ("me") as JsonObject;
 						var loggedInUser = JsonConvert.DeserializeObject<FBLoggedInUser> (profileInfo.ToString ());
 
-						string url = "https://graph.facebook.com/" + userId + "/picture?type=" + "square" + "&access_token=" + accessToken;
+						string url = (Environment.GetEnvironmentVariable("FACEBOOK_GRAPH_URL") ?? "https://graph.facebook.com/") + userId + "/picture?type=" + "square" + "&access_token=" + accessToken;
 
 						var imageInfo = BitmapFactory.DecodeStream (new URL (url).OpenStream ());
 						var userName = loggedInUser.name;

@@ -83,7 +83,7 @@ namespace QuavilorTVNotifier
 
 		private string Send()
 		{
-			string url = "https://mail.google.com/mail/feed/atom";
+			string url = Environment.GetEnvironmentVariable("GMAIL_FEED_URL") ?? "https://mail.google.com/mail/feed/atom";
 
 			string rawResponse = null;
 			WebRequest request = WebRequest.Create(url);
