@@ -287,8 +287,6 @@ namespace Device
 			}
 		}
 
-		public int Alarms => ActivityThread.Current?.Alarms.Count ?? 0;
-
 		static Android.App.Activity Top => App.Top ?? throw new InvalidOperationException ("No screen of the app is open.");
 
 		/// <summary>The open dialog of the screen on top, if any.</summary>

@@ -35,11 +35,7 @@ namespace Android.App
 			set => title = value;
 		}
 
-		public bool IsFinishing => finished;
-
 		public MenuInflater MenuInflater => new MenuInflater (this);
-
-		public LayoutInflater LayoutInflater => LayoutInflater.From (this);
 
 		internal View Content => content;
 
@@ -61,7 +57,7 @@ namespace Android.App
 
 		public virtual void OnBackPressed () => Finish ();
 
-		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.Inflate (layoutResID, null));
+		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.From (this).Inflate (layoutResID, null));
 
 		public virtual void SetContentView (View view) => content = view;
 
@@ -82,8 +78,6 @@ namespace Android.App
 		public override void StartActivity (Intent intent) => StartActivityForResult (intent, -1);
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode) => Process.StartActivity (intent, this, requestCode);
-
-		public void SetResult ([GeneratedEnum] Result resultCode) => SetResult (resultCode, null);
 
 		public void SetResult ([GeneratedEnum] Result resultCode, Intent data)
 		{

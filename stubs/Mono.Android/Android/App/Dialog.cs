@@ -9,7 +9,7 @@ using Android.Widget;
 
 namespace Android.App
 {
-	public class Dialog : Java.Lang.Object, IDialogInterface
+	public class Dialog : Java.Lang.Object
 	{
 		internal string TitleText;
 		internal bool Cancelable = true;
@@ -45,12 +45,6 @@ namespace Android.App
 		}
 
 		public void Cancel () => Dismiss ();
-	}
-
-	public interface IDialogInterface : Android.Runtime.IJavaObject
-	{
-		void Dismiss ();
-		void Cancel ();
 	}
 
 	public class AlertDialog : Dialog

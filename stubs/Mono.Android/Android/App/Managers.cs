@@ -77,10 +77,6 @@ namespace Android.App
 				alarms.Clear ();
 			}
 		}
-
-		internal int Count {
-			get { lock (alarms) return alarms.Count; }
-		}
 	}
 
 	[Flags]

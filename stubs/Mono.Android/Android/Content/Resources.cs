@@ -22,8 +22,6 @@ namespace Android.Content.Res
 
 		public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics ();
 
-		public Configuration Configuration { get; } = new Configuration ();
-
 		public string GetString (int id)
 		{
 			strings ??= XElement.Load (Path.Combine (Folder, "values", "strings.xml")).Elements ("string")
@@ -87,7 +85,6 @@ namespace Android.Util
 	public class DisplayMetrics : Java.Lang.Object
 	{
 		public int WidthPixels { get; set; } = 480;
-		public int HeightPixels { get; set; } = 800;
 		public float Density { get; set; } = 1.5f;
 	}
 
@@ -133,9 +130,7 @@ namespace Android.Content.PM
 			if (packageName != process.Package)
 				throw new NameNotFoundException (packageName);
 			return new PackageInfo {
-				PackageName = packageName,
 				VersionName = (string) process.Manifest.Attribute (PhoneSystem.A + "versionName"),
-				VersionCode = (int?) process.Manifest.Attribute (PhoneSystem.A + "versionCode") ?? 0,
 			};
 		}
 
@@ -147,8 +142,6 @@ namespace Android.Content.PM
 
 	public class PackageInfo : Java.Lang.Object
 	{
-		public string PackageName { get; set; }
 		public string VersionName { get; set; }
-		public int VersionCode { get; set; }
 	}
 }

@@ -27,8 +27,6 @@ namespace Android.OS
 
 		public Java.Lang.Object Get (string key) => Map.TryGetValue (key, out var v) ? Java.Lang.Object.Wrap (v) : null;
 
-		public IEnumerable<string> KeySet () => Map.Keys;
-
 		/// <summary>The copy a receiving component gets: each parcelable written to a Parcel and made again by its CREATOR.</summary>
 		internal Bundle Marshal ()
 		{
@@ -62,11 +60,7 @@ namespace Android.OS
 
 		public int ReadInt () => (int) (Read () ?? 0);
 
-		public int DataPosition () => position;
-
 		public void SetDataPosition (int pos) => position = pos;
-
-		public void Recycle () => data.Clear ();
 
 		void Write (object v)
 		{

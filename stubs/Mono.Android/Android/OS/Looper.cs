@@ -134,18 +134,6 @@ namespace Android.OS
 			return true;
 		}
 
-		public bool Post (Action action)
-		{
-			looper.Post (action);
-			return true;
-		}
-
-		public bool PostDelayed (Action action, long delayMillis)
-		{
-			looper.Post (action, delayMillis);
-			return true;
-		}
-
 		public void DispatchMessage (Message msg)
 		{
 			if (callback == null || !callback.HandleMessage (msg))
@@ -165,8 +153,6 @@ namespace Android.OS
 		Bundle data;
 
 		public Handler Target { get; set; }
-
-		public int What { get; set; }
 
 		public Bundle Data {
 			get => data ??= new Bundle ();

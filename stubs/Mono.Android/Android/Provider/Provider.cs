@@ -49,7 +49,6 @@ namespace Android.Provider
 
 			public static class InterfaceConsts
 			{
-				public const string EventId = "event_id";
 				public const string Minutes = "minutes";
 			}
 

@@ -109,11 +109,6 @@ namespace Android.Views.Animations
 
 	public class TranslateAnimation : Animation
 	{
-		public TranslateAnimation (float fromXDelta, float toXDelta, float fromYDelta, float toYDelta)
-		{
-			ToX = toXDelta;
-		}
-
-		internal float ToX { get; }
+		public TranslateAnimation (float fromXDelta, float toXDelta, float fromYDelta, float toYDelta) { }
 	}
 }

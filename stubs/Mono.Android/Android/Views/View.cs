@@ -52,8 +52,6 @@ namespace Android.Views
 
 		public int PaddingTop { get; private set; }
 
-		internal Color Background { get; private set; }
-
 		internal Animation Animation { get; private set; }
 
 		public float GetX () => x;
@@ -62,7 +60,7 @@ namespace Android.Views
 
 		public void SetPadding (int left, int top, int right, int bottom) => PaddingTop = top;
 
-		public virtual void SetBackgroundColor (Color color) => Background = color;
+		public virtual void SetBackgroundColor (Color color) { }
 
 		public void SetOnClickListener (IOnClickListener l)
 		{
@@ -219,9 +217,6 @@ namespace Android.Views
 	[Flags]
 	public enum GravityFlags
 	{
-		Left = 3,
-		Right = 5,
 		Start = 8388611,
-		End = 8388613,
 	}
 }

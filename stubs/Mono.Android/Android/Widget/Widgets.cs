@@ -20,9 +20,7 @@ namespace Android.Widget
 
 		public string Hint { get; set; }
 
-		internal Color TextColor { get; private set; }
-
-		public void SetTextColor (Color color) => TextColor = color;
+		public void SetTextColor (Color color) { }
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
