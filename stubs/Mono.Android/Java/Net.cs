@@ -48,22 +48,22 @@ namespace Java.Net
 	}
 
 	[Register ("java/net/DatagramPacket", DoNotGenerateAcw = true)]
-	public class DatagramPacket : Java.Lang.Object
+	public partial class DatagramPacket : Java.Lang.Object
 	{
 	}
 
 	[Register ("java/net/DatagramSocket", DoNotGenerateAcw = true)]
-	public class DatagramSocket : Java.Lang.Object
+	public partial class DatagramSocket : Java.Lang.Object
 	{
 	}
 
 	[Register ("java/net/ServerSocket", DoNotGenerateAcw = true)]
-	public class ServerSocket : Java.Lang.Object
+	public partial class ServerSocket : Java.Lang.Object
 	{
 	}
 
 	[Register ("java/net/Socket", DoNotGenerateAcw = true)]
-	public class Socket : Java.Lang.Object
+	public partial class Socket : Java.Lang.Object
 	{
 	}
 

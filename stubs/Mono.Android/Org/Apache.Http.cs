@@ -4,13 +4,13 @@ using Android.Runtime;
 namespace Org.Apache.Http
 {
 	[Register ("org/apache/http/HttpEntity", "", "")]
-	public interface IHttpEntity : IJavaObject { }
+	public partial interface IHttpEntity : IJavaObject { }
 
 	[Register ("org/apache/http/HttpRequest", "", "")]
-	public interface IHttpRequest : IJavaObject { }
+	public partial interface IHttpRequest : IJavaObject { }
 
 	[Register ("org/apache/http/HttpResponse", "", "")]
-	public interface IHttpResponse : IJavaObject { }
+	public partial interface IHttpResponse : IJavaObject { }
 
 	[Register ("org/apache/http/HttpServerConnection", "", "")]
 	public interface IHttpServerConnection : IJavaObject { }

@@ -1,0 +1,379 @@
+// Stands in for velrevan.ILib's TCP client (FakeAsyncTCPClient, its TCPClientTask, SimpleTrustManager
+// and handler interfaces) and TCP listener (FakeAsyncTCPListener, its TCPTask and TCPSessionImpl),
+// over .NET sockets; each connection reads on its own thread and reports through its handlers.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Threading.Tasks;
+using Java.Net;
+using SocketAddress = Java.Net.SocketAddress;
+
+namespace velrevan.ILib
+{
+	public class FakeAsyncTCPClient
+	{
+		/// <summary>Connections running at once for a client made without a count.</summary>
+		public static int MaxThreadCount = 10;
+
+		readonly SemaphoreSlim slots;
+		readonly List<TCPClientTask> tasks = new List<TCPClientTask> ();
+
+		public FakeAsyncTCPClient () : this (MaxThreadCount) { }
+
+		public FakeAsyncTCPClient (int maxThreads)
+		{
+			slots = new SemaphoreSlim (maxThreads);
+		}
+
+		public interface TCPClient
+		{
+			void Close ();
+			void Send (byte [] buffer, int offset, int length);
+			void SendAsync (byte [] buffer, int offset, int length);
+			void SetUseInputStream (TCPClientReadStreamHandler handler, int unused);
+			object getStateObject ();
+			string getTLSCipher ();
+		}
+
+		/// <summary>OnDisconnect without OnConnect reports a connection that could not be made.</summary>
+		public interface TCPClientHandler
+		{
+			void OnConnect (TCPClient client);
+			void OnDisconnect (TCPClient client);
+			void OnReceive (TCPClient client, byte [] buffer, int length);
+		}
+
+		public interface TCPClientReadStreamHandler
+		{
+			void OnReceive (TCPClient client, Stream stream);
+		}
+
+		public interface DnsResolverHandler
+		{
+			void OnDnsResolve (InetAddress address, bool success);
+		}
+
+		public void Connect (InetAddress address, int port, TCPClientHandler handler)
+		{
+			Run (new TCPClientTask (this, null, null, address, port, handler));
+		}
+
+		/// <summary>Connects over TLS, trusting a server whose certificate has the SHA-1 fingerprint
+		/// given in hex (any server when it is null or empty).</summary>
+		public void TLSConnect (InetAddress address, int port, string fingerprint, object state, TCPClientHandler handler)
+		{
+			Run (new TCPClientTask (this, new SimpleTrustManager (this, fingerprint), state, address, port, handler));
+		}
+
+		void Run (TCPClientTask task)
+		{
+			lock (tasks)
+				tasks.Add (task);
+			ILibThreadFactory.Start ("FakeAsyncTCPClient", () => {
+				slots.Wait ();
+				try {
+					task.run ();
+				} finally {
+					slots.Release ();
+					lock (tasks)
+						tasks.Remove (task);
+				}
+			});
+		}
+
+		/// <summary>Reports the host's first IPv4 address, or failure.</summary>
+		public void ResolveDns (string host, DnsResolverHandler handler)
+		{
+			ILibThreadFactory.Start ("ResolveDns", () => {
+				InetAddress found = null;
+				try {
+					var a = Dns.GetHostAddresses (host).FirstOrDefault (x => x.AddressFamily == AddressFamily.InterNetwork);
+					if (a != null)
+						found = new InetAddress (a);
+				} catch (Exception e) when (e is SocketException || e is ArgumentException) {
+				}
+				handler.OnDnsResolve (found, found != null);
+			});
+		}
+
+		/// <summary>Closes every connection of this client.</summary>
+		public void Stop ()
+		{
+			lock (tasks)
+				foreach (var t in tasks)
+					t.Close ();
+		}
+
+		public class SimpleTrustManager
+		{
+			readonly string fingerprint;
+
+			public SimpleTrustManager (FakeAsyncTCPClient owner, string fingerprint)
+			{
+				this.fingerprint = fingerprint?.Replace (":", "");
+			}
+
+			internal bool Trusts (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+			{
+				return string.IsNullOrEmpty (fingerprint) || certificate != null && string.Equals (certificate.GetCertHashString (), fingerprint, StringComparison.OrdinalIgnoreCase);
+			}
+		}
+
+		public class TCPClientTask : TCPClient, ForciblyInterruptible
+		{
+			readonly SimpleTrustManager trust;
+			readonly object state, sendLock = new object ();
+			readonly InetAddress address;
+			readonly int port;
+			readonly TCPClientHandler handler;
+			readonly System.Net.Sockets.Socket socket = new System.Net.Sockets.Socket (AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+			Stream stream;
+			string cipher;
+			volatile TCPClientReadStreamHandler streamHandler;
+			Task sending = Task.CompletedTask;
+
+			public TCPClientTask (FakeAsyncTCPClient owner, SimpleTrustManager trust, object state, InetAddress address, int port, TCPClientHandler handler)
+			{
+				this.trust = trust;
+				this.state = state;
+				this.address = address;
+				this.port = port;
+				this.handler = handler;
+			}
+
+			public object getStateObject () => state;
+
+			/// <summary>The negotiated cipher suite of a TLS connection; null otherwise.</summary>
+			public string getTLSCipher () => cipher;
+
+			public void run ()
+			{
+				try {
+					socket.Connect (address.Address, port);
+					stream = new NetworkStream (socket);
+					if (trust != null) {
+						var ssl = new SslStream (stream, false, trust.Trusts);
+						ssl.AuthenticateAsClient (address.HostAddress);
+						cipher = ssl.NegotiatedCipherSuite.ToString ();
+						stream = ssl;
+					}
+				} catch (Exception e) when (e is SocketException || e is IOException || e is AuthenticationException || e is ObjectDisposedException) {
+					Close ();
+					handler.OnDisconnect (this);
+					return;
+				}
+				handler.OnConnect (this);
+				var buffer = new byte [4096];
+				try {
+					while (true) {
+						if (streamHandler != null) {
+							streamHandler.OnReceive (this, stream);
+							break;
+						}
+						int n = stream.Read (buffer, 0, buffer.Length);
+						if (n <= 0)
+							break;
+						handler.OnReceive (this, buffer, n);
+					}
+				} catch (Exception e) when (e is IOException || e is ObjectDisposedException) {
+				}
+				Close ();
+				handler.OnDisconnect (this);
+			}
+
+			public void Send (byte [] buffer, int offset, int length)
+			{
+				try {
+					lock (sendLock) {
+						stream.Write (buffer, offset, length);
+						stream.Flush ();
+					}
+				} catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NullReferenceException) {
+					Close ();
+				}
+			}
+
+			/// <summary>Sends a copy of the bytes on another thread, after those sent before.</summary>
+			public void SendAsync (byte [] buffer, int offset, int length)
+			{
+				var copy = new byte [length];
+				Array.Copy (buffer, offset, copy, 0, length);
+				lock (socket)
+					sending = sending.ContinueWith (_ => Send (copy, 0, length));
+			}
+
+			/// <summary>From now on the handler reads the connection's stream itself; when it returns, the
+			/// connection closes.</summary>
+			public void SetUseInputStream (TCPClientReadStreamHandler handler, int unused)
+			{
+				streamHandler = handler;
+			}
+
+			public void Close ()
+			{
+				try {
+					socket.Shutdown (SocketShutdown.Both);
+				} catch (Exception e) when (e is SocketException || e is ObjectDisposedException) {
+				}
+				socket.Close ();
+			}
+
+			public void ForceInterrupt () => Close ();
+		}
+	}
+
+	public class FakeAsyncTCPListener
+	{
+		public TCPSessionHandler SessionCallback;
+
+		readonly int port;
+		readonly List<TCPSessionImpl> sessions = new List<TCPSessionImpl> ();
+		ServerSocket server;
+
+		public FakeAsyncTCPListener (int port)
+		{
+			this.port = port;
+		}
+
+		public interface TCPSession
+		{
+			SocketAddress GetRemoteSocketAddress ();
+			object GetUserObject ();
+			void SetUserObject (object userObject);
+			void Close ();
+			void Send (byte [] buffer, int offset, int length);
+			void SetReceiveListener (TCPSessionReceiveHandler listener);
+			void StartReceiving ();
+		}
+
+		public interface TCPSessionHandler
+		{
+			void OnTCPSession (TCPSession session);
+			void OnTCPSessionClosed (TCPSession session);
+		}
+
+		public interface TCPSessionReceiveHandler
+		{
+			void OnReceive (TCPSession session, byte [] buffer, int length);
+		}
+
+		/// <summary>Listens on the port; false when it is in use.</summary>
+		public bool Start ()
+		{
+			try {
+				server = new ServerSocket (port);
+			} catch (SocketException) {
+				return false;
+			}
+			ILibThreadFactory.Start ("FakeAsyncTCPListener", new TCPTask (this, this, server).run);
+			return true;
+		}
+
+		/// <summary>Stops listening and closes every session.</summary>
+		public void Stop ()
+		{
+			server?.Close ();
+			List<TCPSessionImpl> open;
+			lock (sessions)
+				open = sessions.ToList ();
+			foreach (var s in open)
+				s.Close ();
+		}
+
+		public class TCPTask
+		{
+			readonly FakeAsyncTCPListener listener;
+			readonly ServerSocket server;
+
+			public TCPTask (FakeAsyncTCPListener outer, FakeAsyncTCPListener listener, ServerSocket server)
+			{
+				this.listener = listener;
+				this.server = server;
+			}
+
+			/// <summary>Hands each accepted connection to SessionCallback until the server socket closes.</summary>
+			public void run ()
+			{
+				while (true) {
+					Java.Net.Socket s;
+					try {
+						s = server.Accept ();
+					} catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException) {
+						return;
+					}
+					var session = new TCPSessionImpl (listener, new byte [4096], s, listener);
+					lock (listener.sessions)
+						listener.sessions.Add (session);
+					listener.SessionCallback?.OnTCPSession (session);
+				}
+			}
+		}
+
+		/// <summary>A session receives once StartReceiving is called; OnTCPSessionClosed comes once.</summary>
+		public class TCPSessionImpl : TCPSession, ForciblyInterruptible
+		{
+			readonly byte [] buffer;
+			readonly Java.Net.Socket socket;
+			readonly FakeAsyncTCPListener listener;
+			volatile TCPSessionReceiveHandler receiver;
+			object userObject;
+			int closed;
+
+			public TCPSessionImpl (FakeAsyncTCPListener outer, byte [] buffer, Java.Net.Socket socket, FakeAsyncTCPListener listener)
+			{
+				this.buffer = buffer;
+				this.socket = socket;
+				this.listener = listener;
+			}
+
+			public SocketAddress GetRemoteSocketAddress () => socket.RemoteSocketAddress;
+			public object GetUserObject () => userObject;
+			public void SetUserObject (object userObject) => this.userObject = userObject;
+			public void SetReceiveListener (TCPSessionReceiveHandler listener) => receiver = listener;
+
+			public void StartReceiving ()
+			{
+				ILibThreadFactory.Start ("TCPSession", run);
+			}
+
+			public void run ()
+			{
+				try {
+					int n;
+					while ((n = socket.InputStream.Read (buffer, 0, buffer.Length)) > 0)
+						receiver?.OnReceive (this, buffer, n);
+				} catch (Exception e) when (e is IOException || e is ObjectDisposedException) {
+				}
+				Close ();
+			}
+
+			public void Send (byte [] data, int offset, int length)
+			{
+				try {
+					socket.OutputStream.Write (data, offset, length);
+				} catch (Exception e) when (e is IOException || e is ObjectDisposedException) {
+					Close ();
+				}
+			}
+
+			public void Close ()
+			{
+				if (Interlocked.Exchange (ref closed, 1) != 0)
+					return;
+				socket.Close ();
+				lock (listener.sessions)
+					listener.sessions.Remove (this);
+				listener.SessionCallback?.OnTCPSessionClosed (this);
+			}
+
+			public void ForceInterrupt () => Close ();
+		}
+	}
+}
