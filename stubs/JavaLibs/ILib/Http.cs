@@ -106,7 +106,8 @@ namespace velrevan.ILib
 				var answer = Http.Read (stream);
 				if (answer?.Directive == null && answer != null)
 					response = Http.ToResponse (answer);
-			} catch (Exception e) when (e is IOException || e is SocketException || e is AggregateException || e is TimeoutException || e is ObjectDisposedException || e is InvalidOperationException) {
+			} catch (Exception) {
+				// any failure, an Abort included, is reported as no response
 			} finally {
 				client.Close ();
 			}
