@@ -27,6 +27,9 @@ namespace QuavilorTVNotifier.Tests.ILib
 			Assert.Equal ("a", expired.Next ());
 			Assert.Equal ("c", expired.Next ());
 
+			var order = new SmartTimerComparator ();
+			Assert.True (order.Compare (new SmartTimerObject (b, 100, expired), new SmartTimerObject (b, 200, expired)) < 0);
+
 			timer.AddObject (new Tag ("flushed"), 50, expired);
 			timer.Flush ();
 			timer.AddObject (new Tag ("d"), 100, expired);
