@@ -50,7 +50,7 @@ namespace QuavilorTVNotifier.Tests.ILib
 		[Fact]
 		public void U8_ResponseOrFailureReachesTheHandlerWithTheCallersState ()
 		{
-			int port = EchoServer (3);
+			int port = EchoServer (4);
 			var client = new FakeAsyncHttpClient ();
 			var handler = new Responses ();
 			client.AddRequest (new BasicHttpRequest ("GET", "/a"), new InetSocketAddress (Loopback, port), new Tag ("s1"), handler);
@@ -63,6 +63,9 @@ namespace QuavilorTVNotifier.Tests.ILib
 
 			FakeAsyncHttpClient.AddRequest_SingleThreaded (new HTTPMessage { Directive = "GET" }, Android.Net.Uri.Parse ($"http://127.0.0.1:{port}/c?d=1"), new Tag ("s3"), handler);
 			Assert.Equal ("200 GET /c?d=1  (s3)", handler.Next ());
+
+			new FakeAsyncHttpClientTask (new BasicHttpRequest ("PUT", "/t"), new InetSocketAddress (Loopback, port), new Tag ("task"), handler).Run ();
+			Assert.Equal ("200 PUT /t  (task)", handler.Next ());
 
 			client.AddRequest (new BasicHttpRequest ("GET", "/"), new InetSocketAddress (Loopback, FreePort ()), new Tag ("s4"), handler);
 			Assert.Equal ("failed (s4)", handler.Next ());
@@ -95,6 +98,10 @@ namespace QuavilorTVNotifier.Tests.ILib
 			Assert.Equal ("yes", answer.Headers.GetValues ("X-Page").Single ());
 			Assert.Equal ("POST /dev/desc.xml q", answer.Content.ReadAsStringAsync ().Result);
 			Assert.Equal (404, (int) http.GetAsync ($"http://127.0.0.1:{port}/other").Result.StatusCode);
+
+			var direct = new BasicHttpResponse (new BasicStatusLine (500, "unset"));
+			new FakeAsyncHttpServerPageHandler ("/dev/", new Page ()).handleRequest (new BasicHttpRequest ("GET", "/dev/x"), direct, null);
+			Assert.Equal ("200 GET /dev/x ", direct.StatusLine.StatusCode + " " + Encoding.ASCII.GetString (FakeAsyncHttpClient.GetBufferFromResponse (direct)));
 
 			server.UnRegisterVirtualDirectory ("/dev/");
 			Assert.Equal (404, (int) http.GetAsync ($"http://127.0.0.1:{port}/dev/desc.xml").Result.StatusCode);
