@@ -30,9 +30,9 @@ namespace QuavilorTVNotifier.Tests.ILib
 			var order = new SmartTimerComparator ();
 			Assert.True (order.Compare (new SmartTimerObject (b, 100, expired), new SmartTimerObject (b, 200, expired)) < 0);
 
-			timer.AddObject (new Tag ("flushed"), 50, expired);
+			timer.AddObject (new Tag ("flushed"), 150, expired);
 			timer.Flush ();
-			timer.AddObject (new Tag ("d"), 100, expired);
+			timer.AddObject (new Tag ("d"), 300, expired);
 			Assert.Equal ("d", expired.Next ());
 		}
 
