@@ -75,7 +75,9 @@ namespace Android.Runtime
 		{
 			if (o == null)
 				return IntPtr.Zero;
-			if (o is IJavaObject && !(o is JavaProxy))
+			if (o is JavaProxy p)
+				o = p.Target;
+			else if (o is IJavaObject)
 				o = Get (HandleOf (o)) ?? o;
 			lock (gate) {
 				long id = IdOf (o, out var entry);
