@@ -1,11 +1,16 @@
 // Example for the licensing binding (001): a ServerManagedPolicy fed server responses, then a
 // licence check that the store's licensing service refuses.
 using System;
+using System.IO;
 using System.Threading;
 using Android.Content;
 using Com.Google.Android.Vending.Licensing;
 
-class ExampleContext : Context { }
+class ExampleContext : Context
+{
+	public override string PackageName => "example.licensing";
+	public override Java.IO.File FilesDir => new Java.IO.File (Path.Combine (Path.GetTempPath (), "licensing-example", "files"));
+}
 
 class Callback : Java.Lang.Object, ILicenseCheckerCallback
 {
@@ -20,7 +25,7 @@ static class Program
 	static void Main ()
 	{
 		var context = new ExampleContext ();
-		var obfuscator = new AESObfuscator (new byte [] { 12, 34, 56, 78, 90, 11, 22, 33 }, "example.licensing", "example-device");
+		var obfuscator = new AESObfuscator (new byte [] { 12, 34, 56, 78, 90, 11, 22, 33 }, context.PackageName, "example-device");
 		var policy = new ServerManagedPolicy (context, obfuscator);
 		long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
 

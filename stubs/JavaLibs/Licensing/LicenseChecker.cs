@@ -34,7 +34,7 @@ namespace com.google.android.vending.licensing
 		public void checkAccess (LicenseCheckerCallback callback)
 		{
 			int nonce = RandomNumberGenerator.GetInt32 (int.MaxValue);
-			string packageName = context.GetType ().Namespace?.ToLowerInvariant ();
+			string packageName = context.PackageName;
 			lock (this)
 				service ??= LicensingService.Bind ();
 			service.checkLicense (nonce, packageName, new Listener (this, callback, nonce, packageName));

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using Android.Content;
 using Com.Google.Android.Vending.Licensing;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace QuavilorTVNotifier.Tests.Licensing
 {
-	public class LicensingTests
+	public sealed class LicensingTests : IDisposable
 	{
 		const int Licensed = ServerManagedPolicy.InterfaceConsts.Licensed;
 		const int NotLicensed = ServerManagedPolicy.InterfaceConsts.NotLicensed;
@@ -14,9 +15,20 @@ namespace QuavilorTVNotifier.Tests.Licensing
 		const long Hour = 3600 * 1000;
 		static readonly byte [] Salt = { 46, 65, 30, 128, 103, 57, 74, 64, 51, 88, 95, 45, 77, 117, 36, 113, 11, 32, 64, 89 };
 
-		readonly Context context = new TestContext ();
+		readonly TestContext context = new TestContext ();
 
-		sealed class TestContext : Context { }
+		sealed class TestContext : Context
+		{
+			public readonly string DataDir = Path.Combine (Path.GetTempPath (), "licensing-tests-" + Guid.NewGuid ().ToString ("N"));
+			public override string PackageName => "quavilortvnotifier.tests";
+			public override Java.IO.File FilesDir => new Java.IO.File (Path.Combine (DataDir, "files"));
+		}
+
+		public void Dispose ()
+		{
+			if (Directory.Exists (context.DataDir))
+				Directory.Delete (context.DataDir, true);
+		}
 
 		sealed class Callback : Java.Lang.Object, ILicenseCheckerCallback
 		{
@@ -31,7 +43,7 @@ namespace QuavilorTVNotifier.Tests.Licensing
 
 		static ResponseData Response (string extra) => new ResponseData { Extra = extra };
 
-		AESObfuscator Obfuscator (string deviceId = "device-1") => new AESObfuscator (Salt, "quavilortvnotifier.tests", deviceId);
+		AESObfuscator Obfuscator (string deviceId = "device-1") => new AESObfuscator (Salt, context.PackageName, deviceId);
 
 		[Fact]
 		public void ServerManagedPolicyFollowsTheServersExtrasKeptInPreferences ()

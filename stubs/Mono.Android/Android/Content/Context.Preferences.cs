@@ -36,11 +36,9 @@ namespace Android.Content
 	{
 		static readonly Dictionary<string, SharedPreferences> preferences = new Dictionary<string, SharedPreferences> ();
 
-		string PreferencesDir => Path.Combine (AppContext.BaseDirectory, "data", "shared_prefs");
-
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{
-			var path = Path.GetFullPath (Path.Combine (PreferencesDir, name + ".xml"));
+			var path = Path.GetFullPath (Path.Combine (Path.GetDirectoryName (FilesDir.Path), "shared_prefs", name + ".xml"));
 			lock (preferences) {
 				if (!preferences.TryGetValue (path, out var p))
 					preferences [path] = p = new SharedPreferences (path);
