@@ -83,7 +83,7 @@ namespace QuavilorTVNotifier.Tests.Licensing
 		{
 			var policy = new ServerManagedPolicy (context, Obfuscator ());
 			policy.ProcessServerResponse (Licensed, Response ($"VT={Now + Hour}&GT={Now + Hour}&GR=10"));
-			var checker = new LicenseChecker (context, policy, "MIIBIjANBgkqhkiG9w0BAQEFAAOCAQ8AMIIBCgKCAQEA");
+			var checker = new LicenseChecker (context, policy, "not a key");
 			var callback = new Callback ();
 
 			checker.CheckAccess (callback);
