@@ -5,7 +5,9 @@ using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
+using Com.Google.Android.Vending.Licensing;
 using DaldaZo;
+using QuavilorTVNotifierFull;
 
 namespace QuavilorTVNotifier
 {
@@ -15,13 +17,18 @@ namespace QuavilorTVNotifier
 	/// and the tests are kept for licensed users.
 	/// </summary>
 	[Activity(Label = "Quavilor TV Notifier", MainLauncher = true, ScreenOrientation = ScreenOrientation.Portrait)]
-	public partial class MainActivity : Activity, IMyActivity, Handler.ICallback
+	public class MainActivity : Activity, IMyActivity, Handler.ICallback
 	{
+		// The store's public key and the salt of a published build are not part of this source.
+		private const string PublicKey = "";
+		private static readonly byte[] Salt = new byte[20];
+
 		/// <summary>
 		/// Receives the licence answer from MyLicenseCheckerCallback as "licensed" = "True"/"False".
 		/// </summary>
 		public Handler handler;
 		private MyApplication app;
+		private LicenseChecker checker;
 		private bool licensed;
 		private TVNotifierServiceConnection tvNotifierServiceConnection;
 		private TVNotifierServiceBinder binder;
@@ -54,7 +61,8 @@ namespace QuavilorTVNotifier
 				Test(new Category { catType = CategoryType.ScheduleReminder, calEvent = ev });
 			};
 
-			CheckLicense();
+			checker = new LicenseChecker(this, new ServerManagedPolicy(this, new AESObfuscator(Salt, PackageName, Build.Serial)), PublicKey);
+			checker.CheckAccess(new MyLicenseCheckerCallback(this));
 		}
 
 		protected override void OnResume()
@@ -72,7 +80,7 @@ namespace QuavilorTVNotifier
 		protected override void OnDestroy()
 		{
 			base.OnDestroy();
-			EndLicenseCheck();
+			checker.OnDestroy();
 		}
 
 		public bool HandleMessage(Message msg)
@@ -81,10 +89,6 @@ namespace QuavilorTVNotifier
 			FindViewById<ImageView>(Resource.Id.imgStartService).SetImageResource(licensed ? Resource.Drawable.start : Resource.Drawable.start_disable);
 			return true;
 		}
-
-		partial void CheckLicense();
-
-		partial void EndLicenseCheck();
 
 		private bool Licensed()
 		{

@@ -24,11 +24,12 @@ namespace QuavilorTVNotifier.Tests.App
 
 		// A1
 		[Fact]
-		public void MainScreenOpensWithItsButtons ()
+		public void MainScreenOpensAndTheLicenceAnswerReachesItsHandler ()
 		{
 			Assert.Equal ("MainActivity", phone.Activity);
 			foreach (var id in new [] { "btnListTVs", "btnNotifyOptions", "btnFacebook", "btnStart", "btnStop", "btnTestSMS", "btnTestIncoming", "btnTestReminder" })
 				Assert.StartsWith (id + " Button", phone.Shows (id));
+			Assert.True (phone.WaitFor (() => phone.Shows ("imgStartService").EndsWith ("image start_disable")));
 			Assert.Empty (phone.Crashes);
 		}
 
