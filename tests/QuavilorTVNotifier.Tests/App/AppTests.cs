@@ -6,13 +6,19 @@ using Xunit;
 
 namespace QuavilorTVNotifier.Tests.App
 {
-	/// <summary>The app on the phone stand-in, driven as its user drives it. One phone at a time.</summary>
-	[Collection ("Phone")]
+	/// <summary>The app on the phone stand-in, driven as its user drives it: one phone at a time, its
+	/// TV search on 127.0.0.1 (the collection the other SSDP users share).</summary>
+	[Collection ("VELREVAN_SSDP")]
 	public sealed class AppTests : IDisposable
 	{
 		readonly Phone phone = new Phone (Path.Combine (Path.GetTempPath (), "qtvn-app-" + Guid.NewGuid ().ToString ("N")));
 
-		public AppTests () => phone.Start ();
+		public AppTests ()
+		{
+			using (var free = new System.Net.Sockets.UdpClient (new System.Net.IPEndPoint (System.Net.IPAddress.Loopback, 0)))
+				Environment.SetEnvironmentVariable ("VELREVAN_SSDP", free.Client.LocalEndPoint.ToString ());
+			phone.Start ();
+		}
 
 		public void Dispose ()
 		{
