@@ -85,7 +85,8 @@ namespace Device
 			t.Kill ();
 		}
 
-		public void Dispose () => ActivityThread.Current?.Kill ();
+		/// <summary>The phone is put away: the user leaves the app and its process ends.</summary>
+		public void Dispose () => Kill (false);
 
 		/// <summary>Waits until the main looper has nothing to do soon (1.5 s).</summary>
 		public void Idle (int timeoutMillis = 15000)
