@@ -35,6 +35,7 @@ namespace velrevan.upnp
 		bool scpdLoadAttempted;
 		string callbackPath;
 
+		/// <summary>A service to host, of that type and ID.</summary>
 		public UPnPService (string serviceType, string serviceID)
 		{
 			ServiceType = serviceType;

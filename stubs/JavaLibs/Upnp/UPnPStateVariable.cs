@@ -114,7 +114,8 @@ namespace velrevan.upnp
 
 		internal IEnumerable<UPnPArgument> Arguments => argList.Cast<UPnPArgument> ();
 
-		/// <summary>Runs a call with its in arguments and puts the SOAP answer or fault into the response.</summary>
+		/// <summary>Runs a call with its in arguments and puts the SOAP answer or fault into the response
+		/// (501 Action Failed when the handler fails otherwise).</summary>
 		public void ProcessRemoteInvocation (Attributes inArguments, HTTPMessage response)
 		{
 			var outArguments = new List<object> ();
@@ -125,7 +126,8 @@ namespace velrevan.upnp
 				if (mHandler == null)
 					throw new UPnPInvokeException (501, "Action Failed");
 				mHandler.OnGenericRemoteInvoke (this, inArguments, outArguments);
-			} catch (UPnPInvokeException e) {
+			} catch (Exception x) {
+				var e = x as UPnPInvokeException ?? new UPnPInvokeException (501, "Action Failed");
 				response.StatusCode = 500;
 				response.StatusData = "Internal Server Error";
 				response.AddTag ("Content-Type", "text/xml; charset=\"utf-8\"");
