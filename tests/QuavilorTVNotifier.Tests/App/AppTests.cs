@@ -120,5 +120,44 @@ namespace QuavilorTVNotifier.Tests.App
 			phone.Back ();
 			Assert.Equal ("SettingsActivity", phone.Activity);
 		}
+
+		// A21
+		[Fact]
+		public void TvListAndSettingsSurviveARestartAndOnTerminateDeletesThem ()
+		{
+			phone.Tap ("btnListTVs");
+			AddTv ("Living room", "127.0.0.1", "LR-1");
+			phone.Back ();
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap ("chkNotifySMS");
+
+			phone.Restart ();
+			phone.Tap ("btnNotifyOptions");
+			Assert.Contains ("[x]", phone.Shows ("chkNotifySMS"));
+			phone.Back ();
+			phone.Tap ("btnListTVs");
+			Assert.True (phone.WaitFor (() => phone.Screen ().Contains ("\"Living room\"")));
+
+			phone.Terminate ();
+			Assert.Empty (Directory.GetFiles (phone.DataDir, "*.txt", SearchOption.AllDirectories));
+		}
+
+		[Fact]
+		public void AnEmptyFieldAddsNoTv ()
+		{
+			phone.Tap ("btnListTVs");
+			AddTv ("Kitchen", "", "K-1");
+			Assert.Contains ("Could not add TV. Some entries are empty.", phone.Toasts);
+			Assert.Empty (Directory.GetFiles (phone.DataDir, "QuavilorNotifierTVList.txt", SearchOption.AllDirectories));
+		}
+
+		void AddTv (string name, string ip, string serial)
+		{
+			phone.SelectMenu ("Add TV");
+			phone.Type ("txtTVName", name);
+			phone.Type ("txtUserInputTVIP", ip);
+			phone.Type ("txtUserInputTVSerial", serial);
+			phone.Button ("OK");
+		}
 	}
 }
