@@ -29,6 +29,7 @@ namespace Device
 		{
 			this.appPath = appPath ?? Path.Combine (AppContext.BaseDirectory, "QuavilorTVNotifier.dll");
 			DataDir = Path.GetFullPath (dataDir);
+			ActivityThread.Current?.Kill ();
 			PhoneSystem.Reset (DataDir);
 			PhoneSystem.Output = line => {
 				lock (log)
@@ -55,10 +56,12 @@ namespace Device
 		public string Activity => ActivityThread.Current?.Top?.GetType ().Name;
 
 		// ---- the app's process --------------------------------------------------------------
-		/// <summary>Starts the app (its process if needed) at its launcher activity.</summary>
+		/// <summary>Starts the app (its process if needed) at its launcher activity, unless a screen of it is open.</summary>
 		public void Start ()
 		{
 			var t = ActivityThread.Current ?? ActivityThread.Start (Assembly.LoadFrom (appPath));
+			if (t.Looper.Invoke (() => t.Top != null))
+				return;
 			var launcher = new Intent (Intent.ActionMain) { Component = new ComponentName (t.Package, ActivityThread.JavaNameOf (t.Launcher ())) };
 			t.Looper.Invoke (() => { t.StartActivity (launcher, null, -1); return 0; });
 			Idle ();
