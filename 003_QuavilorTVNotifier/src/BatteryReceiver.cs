@@ -25,13 +25,13 @@ namespace QuavilorTVNotifier
 
         public override void OnReceive(Context context, Intent intent)
         {
-            // Reads the sticky Intent returned at registration, not the Intent received, so the
-            // level shown is the one seen at Start.
+            // The level is the battery's sticky status now (read at Start it was the level then).
+            batteryStatus = context.RegisterReceiver(null, new IntentFilter(Intent.ActionBatteryChanged));
             int level = batteryStatus.GetIntExtra("level", -1);
             int scale = batteryStatus.GetIntExtra("scale", -1);
             // A missing extra leaves both values at -1, which gives 100%; scale 0 gives infinity
-            // or NaN.
-            float batteryPct = level / (float)scale * 100;
+            // or NaN. Times 100 first, so 15 of 100 shows 15, not 15.000001.
+            float batteryPct = level * 100 / (float)scale;
 
             Category category = new Category();
             category.catType = CategoryType.Battery;

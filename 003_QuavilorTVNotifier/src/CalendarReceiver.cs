@@ -96,7 +96,7 @@ namespace QuavilorTVNotifier
 
             DateTime currDateTime = DateTime.Now;
 
-            DateTime tomDateTime = currDateTime.AddDays(1);
+            DateTime tomDateTime = currDateTime.AddDays(2);
 
             Java.Util.Calendar calBeginTime = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default);
             // Java months are zero-based, hence Month - 1.
@@ -104,8 +104,9 @@ namespace QuavilorTVNotifier
             Int64 startMillis = calBeginTime.TimeInMillis;
 
             Java.Util.Calendar calEndTime = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default);
-            // Ends at midnight at the start of tomorrow's date; for example at 22:00 on the 5th
-            // the window runs to 00:00 on the 7th.
+            // Ends at midnight at the end of tomorrow's date (ending at its start missed reminders
+            // due tonight for events after midnight); for example at 22:00 on the 5th the window
+            // runs to 00:00 on the 7th.
             calEndTime.Set(tomDateTime.Year, tomDateTime.Month - 1, tomDateTime.Day, 0, 0, 0);
             Int64 endMillis = calEndTime.TimeInMillis;
 

@@ -49,17 +49,9 @@ namespace QuavilorTVNotifier
 			FindViewById<Button>(Resource.Id.btnFacebook).Click += delegate { StartActivity(new Intent(this, typeof(FBMainActivity))); };
 			FindViewById<Button>(Resource.Id.btnStart).Click += delegate { if (Licensed()) StartNotifier(); };
 			FindViewById<Button>(Resource.Id.btnStop).Click += delegate { StopNotifier(); };
-			FindViewById<Button>(Resource.Id.btnTestSMS).Click += delegate {
-				Test(new Category { catType = CategoryType.SMS, callerNum = "0123456789", callerName = "Test", body = "This is a test SMS." });
-			};
-			FindViewById<Button>(Resource.Id.btnTestIncoming).Click += delegate {
-				Test(new Category { catType = CategoryType.IncomingCall, callerNum = "0123456789", callerName = "Test Caller" });
-			};
-			FindViewById<Button>(Resource.Id.btnTestReminder).Click += delegate {
-				long now = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default).TimeInMillis;
-				CalendarEvent ev = new CalendarEvent { Title = "Test Reminder", Location = "Home", Description = "This is a test reminder.", StartMS = now, EndMS = now + 3600000 };
-				Test(new Category { catType = CategoryType.ScheduleReminder, calEvent = ev });
-			};
+			FindViewById<Button>(Resource.Id.btnTestSMS).Click += delegate { if (Licensed()) TestSMS(); };
+			FindViewById<Button>(Resource.Id.btnTestIncoming).Click += delegate { if (Licensed()) TestIncomingCall(); };
+			FindViewById<Button>(Resource.Id.btnTestReminder).Click += delegate { if (Licensed()) TestReminder(); };
 
 			checker = new LicenseChecker(this, new ServerManagedPolicy(this, new AESObfuscator(Salt, PackageName, Build.Serial)), PublicKey);
 			checker.CheckAccess(new MyLicenseCheckerCallback(this));
@@ -110,13 +102,28 @@ namespace QuavilorTVNotifier
 			StopService(new Intent(this, typeof(TVNotifierService)));
 		}
 
+		private void TestSMS()
+		{
+			Test(new Category { catType = CategoryType.SMS, callerNum = "0123456789", callerName = "Test", body = "This is a test SMS." });
+		}
+
+		private void TestIncomingCall()
+		{
+			Test(new Category { catType = CategoryType.IncomingCall, callerNum = "0123456789", callerName = "Test Caller" });
+		}
+
+		private void TestReminder()
+		{
+			long now = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default).TimeInMillis;
+			CalendarEvent ev = new CalendarEvent { Title = "Test Reminder", Location = "Home", Description = "This is a test reminder.", StartMS = now, EndMS = now + 3600000 };
+			Test(new Category { catType = CategoryType.ScheduleReminder, calEvent = ev });
+		}
+
 		/// <summary>
 		/// Sends off the UI thread and reports the status as a toast.
 		/// </summary>
 		private void Test(Category category)
 		{
-			if (!Licensed())
-				return;
 			TVNotifierServiceBinder b = binder;
 			new Thread(() => {
 				TestTVStatus status = b == null ? TestTVStatus.ServiceNotRunning : b.GetTVNotifierService().NotifyTV(category);

@@ -104,6 +104,8 @@ namespace QuavilorTVNotifier
                 while (cursorEvent.MoveToNext())
                 {
                     CalendarEvent calEvt = new CalendarEvent();
+                    // Events compare by ID: unset, every event matched the first one notified.
+                    calEvt.ID = eventID;
                     calEvt.Title = cursorEvent.GetString(EVENT_PROJECTION_TITLE_INDEX);
                     calEvt.Description = cursorEvent.GetString(EVENT_PROJECTION_DESC_INDEX);
                     calEvt.StartMS = cursorEvent.GetLong(EVENT_PROJECTION_BEGIN_INDEX);

@@ -10,6 +10,7 @@ namespace QuavilorTVNotifier
 	public class ServiceReceiver : BroadcastReceiver
 	{
 		DaldaZo.TVNotifierService tvNotifierService;
+		MyPhoneStateListener phoneStateListener;
 
 		public ServiceReceiver(DaldaZo.TVNotifierService tvNotifierService)
 		{
@@ -17,12 +18,14 @@ namespace QuavilorTVNotifier
 		}
 
 		/// <summary>
-		/// Registers a new call-state listener on every PHONE_STATE broadcast, so each broadcast
-		/// adds another listener.
+		/// Registers one call-state listener, on the first PHONE_STATE broadcast: a new one on every
+		/// broadcast made each later call reach the TV once more.
 		/// </summary>
 		public override void OnReceive(Context context, Intent intent)
 		{
-			MyPhoneStateListener phoneStateListener = new MyPhoneStateListener (tvNotifierService);
+			if (phoneStateListener != null)
+				return;
+			phoneStateListener = new MyPhoneStateListener (tvNotifierService);
 			TelephonyManager telephonyManager = (TelephonyManager)context.GetSystemService(Service.TelephonyService);
 			telephonyManager.Listen(phoneStateListener,PhoneStateListenerFlags.CallState);            
 		}
@@ -56,6 +59,9 @@ namespace QuavilorTVNotifier
 			try
 			{
 				tvNotifierService.UnregisterReceiver(this);
+				// The listener stops too, else it doubled the calls of the next receiver.
+				if (phoneStateListener != null)
+					((TelephonyManager)tvNotifierService.GetSystemService(Service.TelephonyService)).Listen(phoneStateListener, PhoneStateListenerFlags.None);
 				rs = true;
 			}
 			catch

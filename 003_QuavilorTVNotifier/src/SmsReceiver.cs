@@ -25,15 +25,17 @@ namespace QuavilorTVNotifier
 
 			if (bundle != null)
 			{
-				// Each PDU holds one SMS part, so a long message can arrive as several parts and
-				// be sent to the TV as several messages.
+				// Each PDU holds one SMS part: the parts of a long message make one message to the
+				// TV (sent part by part, the TV showed it cut in pieces).
 				var sms = (Java.Lang.Object[])bundle.Get("pdus");
 				msgs = new SmsMessage[sms.Length];
+				string body = "";
 				for (int i = 0; i < msgs.Length; i++)
 				{
 					msgs [i] = SmsMessage.CreateFromPdu ((byte[])sms[i]);
-					HandleSMS (msgs[i].OriginatingAddress, msgs[i].MessageBody);
+					body += msgs[i].MessageBody;
 				}
+				HandleSMS (msgs[0].OriginatingAddress, body);
 			}
 		}
 

@@ -27,6 +27,8 @@ namespace Device
   notify <package> <text>     another app posts a notification (e.g. com.whatsapp)
   accessibility on|off        turn the app's accessibility service on or off
   startservice <java name>    start one of the app's services (as am startservice)
+  invoke <method> [<text>...] as a debugger: run a method of the screen on top, or a static Class.Method,
+                              and print its result (reaches what a licence check keeps behind it)
   services | receivers        list running services / registered receivers' actions
   start | restart | terminate open the app / close and restart it / close it with Application.OnTerminate
   wait <seconds>              let time pass
@@ -67,6 +69,13 @@ namespace Device
 				case "notify": Notify (args [0], rest.Substring (args [0].Length).Trim ()); break;
 				case "accessibility": Accessibility (rest == "on"); break;
 				case "startservice": StartService (rest); break;
+				case "invoke":
+					try {
+						var result = Invoke (args [0], args.Skip (1).ToArray ());
+						return Screen () + "=> " + (result ?? "(done)") + "\n";
+					} catch (Exception e) when (!(e is ArgumentException || e is InvalidOperationException)) {
+						return Screen () + "=> threw " + e.GetType ().Name + ": " + e.Message + "\n";
+					}
 				case "services": return string.Join ("\n", Services) + "\n";
 				case "receivers": return string.Join ("\n", Receivers) + "\n";
 				case "start": Start (); break;

@@ -233,17 +233,14 @@ namespace Device
 				PhoneSystem.AddRow ("reminders", new Dictionary<string, object> { ["event_id"] = id, ["minutes"] = reminderMinutes, ["method"] = 1 });
 		}
 
-		/// <summary>The battery level (0-100): kept sticky; dropping to 15 or below broadcasts battery low.</summary>
+		/// <summary>The battery level (0-100): its status is kept sticky; dropping to 15 or below broadcasts battery low (no extras).</summary>
 		public void Battery (int level)
 		{
 			bool drop = level <= 15 && battery > 15;
 			battery = level;
-			Intent Status (string action) => new Intent (action).PutExtra ("level", level).PutExtra ("scale", 100);
-			PhoneSystem.Broadcast (Status (Intent.ActionBatteryChanged), true);
-			lock (PhoneSystem.Sticky)
-				PhoneSystem.Sticky [Intent.ActionBatteryLow] = Status (Intent.ActionBatteryLow);
+			PhoneSystem.Broadcast (new Intent (Intent.ActionBatteryChanged).PutExtra ("level", level).PutExtra ("scale", 100), true);
 			if (drop)
-				Radio (() => PhoneSystem.Broadcast (Status (Intent.ActionBatteryLow)));
+				Radio (() => PhoneSystem.Broadcast (new Intent (Intent.ActionBatteryLow)));
 		}
 
 		/// <summary>Another app posts a notification; enabled accessibility services see it.</summary>
@@ -268,6 +265,30 @@ namespace Device
 		{
 			var t = App;
 			OnUi (() => t.StartService (new Intent { Component = new ComponentName (t.Package, javaName) }));
+		}
+
+		/// <summary>
+		/// As a debugger attached to the app: runs a method of the screen on top, or a static one of an
+		/// app class ("Class.Method"), with text arguments, and returns its result. It reaches code that
+		/// a licence check keeps behind it without passing the check.
+		/// </summary>
+		public object Invoke (string method, params string[] args)
+		{
+			return OnUi (() => {
+				int dot = method.LastIndexOf ('.');
+				var type = dot < 0 ? Top.GetType () : App.AppAssembly.GetTypes ().FirstOrDefault (t => t.Name == method.Substring (0, dot) || t.FullName == method.Substring (0, dot))
+					?? throw new ArgumentException ("No class " + method.Substring (0, dot));
+				var m = type.GetMethods (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+					.FirstOrDefault (x => x.Name == method.Substring (dot + 1) && (dot < 0 || x.IsStatic) && x.GetParameters ().Length == args.Length
+						&& x.GetParameters ().All (p => p.ParameterType == typeof (string)))
+					?? throw new ArgumentException ("No method " + method + " taking " + args.Length + " text argument(s)");
+				try {
+					return m.Invoke (m.IsStatic ? null : Top, args);
+				} catch (TargetInvocationException e) {
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw (e.InnerException);
+					throw;
+				}
+			});
 		}
 
 		void Radio (Action a)

@@ -275,10 +275,12 @@ namespace Android.App
 		}
 
 		// ---- broadcasts ---------------------------------------------------------------------
+		/// <summary>Registers the receiver (none: only reads the sticky intent) and returns the last sticky intent it matches.</summary>
 		internal Intent RegisterReceiver (Context context, BroadcastReceiver receiver, IntentFilter filter)
 		{
-			lock (Receivers)
-				Receivers.Add ((receiver, filter, context));
+			if (receiver != null)
+				lock (Receivers)
+					Receivers.Add ((receiver, filter, context));
 			return PhoneSystem.StickyFor (filter);
 		}
 
