@@ -132,12 +132,12 @@ namespace QuavilorTVNotifier
 
                     startMillis = calBeginTime.TimeInMillis;
 
-                    // Takes events whose trigger is still ahead or passed no more than
-                    // TriggerDelay ago, so a reminder missed by one tick still fires.
-                    if ((startMillis <= evTime.AlarmTriggerMS) || (startMillis <= (evTime.AlarmTriggerMS + MyApplication.TriggerDelay)))
+                    // Takes events whose trigger is due by the next tick or passed no more than
+                    // TriggerDelay ago, so a reminder missed by one tick still fires. Later ones
+                    // wait for later ticks: waiting here for them missed events added meanwhile.
+                    if ((evTime.AlarmTriggerMS <= startMillis + MyApplication.TriggerDelay) && (startMillis <= (evTime.AlarmTriggerMS + MyApplication.TriggerDelay)))
                     {
-                        // Busy-waits on the wall clock until the trigger time; this holds the
-                        // thread, and Stop's join, until then unless stop is set.
+                        // Busy-waits on the wall clock until the trigger time, at most TriggerDelay.
                         while (!stop && (startMillis < evTime.AlarmTriggerMS))
                         {
                             calBeginTime = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default);

@@ -12,12 +12,16 @@ namespace QuavilorTVNotifier.Tests.App
 	/// feed first after 30 s.</summary>
 	public sealed partial class NotifyTests
 	{
-		// A15: the window runs from now to the end of tomorrow; a reminder fires at start minus its minutes.
+		// A15: the window runs from now to the end of tomorrow; a reminder fires at start minus its
+		// minutes; a reminder due in an hour does not keep the receiver from events added meanwhile.
 		[Fact]
 		public void RemindersInTheWindowReachTheTvOnceAtTheirTriggerTime ()
 		{
 			PickDen ();
 			Tick ("chkNotifyReminder");
+			phone.Event ("Later", DateTime.Now.AddHours (2), DateTime.Now.AddHours (3), 60);
+			phone.Invoke ("StartNotifier");
+			Thread.Sleep (4000);
 			var arrived = new Dictionary<string, DateTime> ();
 			tv.Received += m => { lock (arrived) arrived [m ["Subject"]] = DateTime.Now; };
 			var now = DateTime.Now;
@@ -29,12 +33,11 @@ namespace QuavilorTVNotifier.Tests.App
 				triggers [title] = trigger;
 				phone.Event (title, trigger.AddMinutes (minutes), trigger.AddMinutes (minutes + 30), minutes, location, body);
 			}
-			Event ("Standup", now, 8, "Room 4", "Daily plans");
-			Event ("Review", now.AddMinutes (20), 12);
-			Event ("Flight", now.Date.AddDays (1).AddHours (23), 10);
-			Event ("Too far", now.Date.AddDays (2).AddHours (1), 11);
+			Event ("Standup", now, 4, "Room 4", "Daily plans");
+			Event ("Review", now.AddMinutes (20), 8);
+			Event ("Flight", now.Date.AddDays (1).AddHours (23), 6);
+			Event ("Too far", now.Date.AddDays (2).AddHours (1), 7);
 			phone.Event ("Past", now.AddMinutes (-10), now.AddMinutes (20), 0);
-			phone.Invoke ("StartNotifier");
 
 			var m = Received (3, 25000);
 			Thread.Sleep (4000);
