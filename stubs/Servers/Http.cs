@@ -1,4 +1,4 @@
-// Stand-in for the web servers of the TV and the mail host: a small HTTP/1.1 server on one
+// Stand-in for the web servers of the TV, the mail host and Facebook: a small HTTP/1.1 server on one
 // TcpListener, one request per connection, that hands each request to its owner.
 using System;
 using System.Collections.Generic;
@@ -25,6 +25,7 @@ namespace Servers
 		public string Reason = "OK";
 		public string ContentType = "text/xml; charset=\"utf-8\"";
 		public string Body = "";
+		public byte[] Data;
 		public Dictionary<string, string> Headers = new Dictionary<string, string>();
 
 		public HttpResponse(int status, string reason, string body = "")
@@ -139,7 +140,7 @@ namespace Servers
 
 		static void Write(Stream stream, HttpResponse response)
 		{
-			var body = Encoding.UTF8.GetBytes(response.Body ?? "");
+			var body = response.Data ?? Encoding.UTF8.GetBytes(response.Body ?? "");
 			var head = new StringBuilder();
 			head.Append("HTTP/1.1 ").Append(response.Status).Append(' ').Append(response.Reason).Append("\r\n");
 			head.Append("Content-Type: ").Append(response.ContentType).Append("\r\n");

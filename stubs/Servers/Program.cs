@@ -1,5 +1,5 @@
 // Stand-in for the servers the app talks to on the network: starts the TVs (with their SSDP side)
-// and the mail feed named on the command line, prints what they serve and receive, and takes
+// the mail feed and Facebook named on the command line, prints what they serve and receive, and takes
 // commands on stdin.
 using System;
 using System.Collections.Generic;
@@ -20,14 +20,19 @@ namespace Servers
 	internal static class Program
 	{
 		static readonly string Usage =
-			"usage: Servers [--ssdp ADDRESS:PORT] [--tv NAME SERIAL [ADDRESS[:PORT]]]... [--mail PORT USER PASSWORD]\n" +
+			"usage: Servers [--ssdp ADDRESS:PORT] [--tv NAME SERIAL [ADDRESS[:PORT]]]... [--mail PORT USER PASSWORD] [--facebook PORT NAME]\n" +
 			"  --ssdp  SSDP endpoint the TVs answer and announce on (default: setting VELREVAN_SSDP, else " + SsdpServer.DefaultEndPoint + ")\n" +
 			"  --tv    a TV; ADDRESS defaults to 127.0.0.1, PORT to " + TvServer.DefaultPort + "\n" +
-			"  --mail  the mail feed of USER on 127.0.0.1:PORT" + MailFeedServer.DefaultPath + " (PORT 0: any free port)";
+			"  --mail  the mail feed of USER on 127.0.0.1:PORT" + MailFeedServer.DefaultPath + " (PORT 0: any free port)\n" +
+			"  --facebook  Facebook (login, graph calls, pictures) with the account NAME on 127.0.0.1:PORT (PORT 0: any free port)";
 
 		const string Help =
 			"commands:\n" +
 			"  mail FROM SUBJECT SUMMARY...  add an unread mail to the feed (FROM: address or \"Name <address>\"; quote words with spaces)\n" +
+			"  friend NAME                   add a Facebook friend\n" +
+			"  fbmessage FROM TEXT...        a Facebook message from FROM (a friend or anyone), unseen, in FROM's thread\n" +
+			"  expire                        the Facebook sessions given so far expire\n" +
+			"  ratelimit N                   answer the next N Facebook graph calls with error 613 (rate limit)\n" +
 			"  list                          what is served\n" +
 			"  help                          this list\n" +
 			"  quit                          stop the servers and exit (also Ctrl+C)";
@@ -36,13 +41,14 @@ namespace Servers
 		static readonly List<TvServer> tvs = new List<TvServer>();
 		static SsdpServer ssdp;
 		static MailFeedServer mail;
+		static FacebookServer facebook;
 
 		static int Main(string[] args)
 		{
 			Out.Line = Console.WriteLine;
 			IPEndPoint ssdpEndPoint = null;
 			var tvArgs = new List<string[]>();
-			string[] mailArgs = null;
+			string[] mailArgs = null, facebookArgs = null;
 			try
 			{
 				for (int i = 0; i < args.Length; i++)
@@ -63,11 +69,12 @@ namespace Servers
 						case "--ssdp": ssdpEndPoint = IPEndPoint.Parse(Take(1, 1)[0]); break;
 						case "--tv": tvArgs.Add(Take(2, 3)); break;
 						case "--mail": mailArgs = Take(3, 3); break;
+						case "--facebook": facebookArgs = Take(2, 2); break;
 						case "--help": Console.WriteLine(Usage); return 0;
 						default: throw new ArgumentException("unknown argument " + args[i]);
 					}
 				}
-				if (tvArgs.Count == 0 && mailArgs == null)
+				if (tvArgs.Count == 0 && mailArgs == null && facebookArgs == null)
 					throw new ArgumentException("nothing to serve");
 			}
 			catch (FormatException e) { return Fail(e.Message); }
@@ -92,6 +99,11 @@ namespace Servers
 				{
 					mail = Start(new MailFeedServer(mailArgs[1], mailArgs[2], int.Parse(mailArgs[0])));
 					Console.WriteLine("Mail feed of " + mailArgs[1] + " at " + mail.Url + " (set GMAIL_FEED_URL=" + mail.Url + ")");
+				}
+				if (facebookArgs != null)
+				{
+					facebook = Start(new FacebookServer(facebookArgs[1], int.Parse(facebookArgs[0])));
+					Console.WriteLine("Facebook of " + facebook.Me.Name + " (" + facebook.Me.Id + ") at " + facebook.Url + " (set FACEBOOK_GRAPH_URL=" + facebook.Url + ")");
 				}
 			}
 			catch (Exception e)
@@ -152,6 +164,27 @@ namespace Servers
 							Console.WriteLine("TV " + tv.Name + " (serial " + tv.Serial + ") at " + tv.DescriptionUrl + ", " + tv.Messages.Count + " message(s) received");
 						if (mail != null)
 							Console.WriteLine("Mail feed at " + mail.Url + ", " + mail.Mails.Count + " mail(s)");
+						if (facebook != null)
+							Console.WriteLine("Facebook at " + facebook.Url + ": " + facebook.Me.Name + ", friends: " + string.Join(", ", facebook.Friends.Select(f => f.Name)) +
+								"; threads: " + string.Join(", ", facebook.Threads.Select(t => t.Originator.Name + " (" + t.Unseen + " unseen)")) + "; " + facebook.Posts.Count + " post(s)");
+						break;
+					case "friend" or "fbmessage" or "expire" or "ratelimit" when facebook == null:
+						Console.WriteLine("no Facebook: start with --facebook");
+						break;
+					case "friend" when words.Length == 2:
+						facebook.AddFriend(words[1]);
+						break;
+					case "fbmessage" when words.Length > 2:
+						facebook.AddMessage(words[1], string.Join(" ", words.Skip(2)));
+						break;
+					case "expire":
+						facebook.ExpireSessions();
+						break;
+					case "ratelimit" when words.Length == 2 && int.TryParse(words[1], out int n):
+						facebook.LimitRate(n);
+						break;
+					case "friend" or "fbmessage" or "ratelimit":
+						Console.WriteLine("usage: friend NAME | fbmessage FROM TEXT... | ratelimit N");
 						break;
 					case "mail" when mail == null:
 						Console.WriteLine("no mail feed: start with --mail");
