@@ -28,6 +28,8 @@ namespace Device
   accessibility on|off        turn the app's accessibility service on or off
   startservice <java name>    start one of the app's services (as am startservice)
   services | receivers        list running services / registered receivers' actions
+  broadcast <action>          send a broadcast (as am broadcast -a), e.g. to let an alarm go off now
+  alarms                      list the app's pending alarms
   start | restart | terminate open the app / close and restart it / close it with Application.OnTerminate
   wait <seconds>              let time pass
   help | quit";
@@ -69,6 +71,8 @@ namespace Device
 				case "startservice": StartService (rest); break;
 				case "services": return string.Join ("\n", Services) + "\n";
 				case "receivers": return string.Join ("\n", Receivers) + "\n";
+				case "broadcast": Broadcast (rest); break;
+				case "alarms": return string.Concat (Alarms.Select (a => a.action + " in " + Math.Ceiling (a.seconds) + " s\n"));
 				case "start": Start (); break;
 				case "restart": Restart (); break;
 				case "terminate": Terminate (); break;

@@ -270,6 +270,9 @@ namespace Device
 			OnUi (() => t.StartService (new Intent { Component = new ComponentName (t.Package, javaName) }));
 		}
 
+		/// <summary>Sends a broadcast with that action, as "am broadcast -a" does (e.g. to let an app's alarm go off now).</summary>
+		public void Broadcast (string action) => Radio (() => PhoneSystem.Broadcast (new Intent (action)));
+
 		void Radio (Action a)
 		{
 			a ();
@@ -290,6 +293,9 @@ namespace Device
 					return t.Receivers.SelectMany (r => r.filter.Actions).ToList ();
 			}
 		}
+
+		/// <summary>The app's pending alarms: each one's action and the seconds until it goes off.</summary>
+		public IReadOnlyList<(string action, double seconds)> Alarms => ActivityThread.Current?.Alarms.Pending () ?? new List<(string, double)> ();
 
 		static Android.App.Activity Top => App.Top ?? throw new InvalidOperationException ("No screen of the app is open.");
 

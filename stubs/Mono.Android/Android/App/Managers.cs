@@ -37,7 +37,7 @@ namespace Android.App
 	public class AlarmManager : Java.Lang.Object
 	{
 		readonly ActivityThread process;
-		readonly Dictionary<PendingIntent, Timer> alarms = new Dictionary<PendingIntent, Timer> ();
+		readonly Dictionary<PendingIntent, (Timer timer, DateTime due)> alarms = new Dictionary<PendingIntent, (Timer, DateTime)> ();
 
 		internal AlarmManager (ActivityThread process) { this.process = process; }
 
@@ -50,14 +50,15 @@ namespace Android.App
 				Timer timer = null;
 				timer = new Timer (_ => {
 					lock (alarms) {
-						if (!alarms.TryGetValue (operation, out var t) || t != timer)
+						if (!alarms.TryGetValue (operation, out var t) || t.timer != timer)
 							return;
 						alarms.Remove (operation);
 					}
 					operation.Send ();
 				});
-				alarms [operation] = timer;
-				timer.Change (Math.Max (0, triggerAtMillis - now), Timeout.Infinite);
+				long delay = Math.Max (0, triggerAtMillis - now);
+				alarms [operation] = (timer, DateTime.UtcNow.AddMilliseconds (delay));
+				timer.Change (delay, Timeout.Infinite);
 			}
 		}
 
@@ -65,15 +66,22 @@ namespace Android.App
 		{
 			lock (alarms) {
 				if (alarms.Remove (operation, out var t))
-					t.Dispose ();
+					t.timer.Dispose ();
 			}
+		}
+
+		/// <summary>Each pending alarm's action and the seconds until it goes off.</summary>
+		internal List<(string action, double seconds)> Pending ()
+		{
+			lock (alarms)
+				return alarms.Select (a => (a.Key.Intent.Action, (a.Value.due - DateTime.UtcNow).TotalSeconds)).ToList ();
 		}
 
 		internal void CancelAll ()
 		{
 			lock (alarms) {
 				foreach (var t in alarms.Values)
-					t.Dispose ();
+					t.timer.Dispose ();
 				alarms.Clear ();
 			}
 		}
@@ -103,6 +111,8 @@ namespace Android.App
 		{
 			return new PendingIntent (context, requestCode, intent);
 		}
+
+		internal Intent Intent => intent;
 
 		public void Send ()
 		{
