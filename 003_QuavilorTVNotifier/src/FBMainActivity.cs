@@ -451,6 +451,7 @@ namespace QuavilorTVNotifier
 
 			this.accessToken = data.GetStringExtra("AccessToken");
 			this.userId = data.GetStringExtra("UserId");
+			this.isLoggedIn = !String.IsNullOrEmpty(this.accessToken);
 		}
 	}
 
