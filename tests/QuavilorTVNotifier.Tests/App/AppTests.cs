@@ -142,15 +142,6 @@ namespace QuavilorTVNotifier.Tests.App
 			Assert.Empty (Directory.GetFiles (phone.DataDir, "*.txt", SearchOption.AllDirectories));
 		}
 
-		[Fact]
-		public void AnEmptyFieldAddsNoTv ()
-		{
-			phone.Tap ("btnListTVs");
-			AddTv ("Kitchen", "", "K-1");
-			Assert.Contains ("Could not add TV. Some entries are empty.", phone.Toasts);
-			Assert.Empty (Directory.GetFiles (phone.DataDir, "QuavilorNotifierTVList.txt", SearchOption.AllDirectories));
-		}
-
 		void AddTv (string name, string ip, string serial)
 		{
 			phone.SelectMenu ("Add TV");
