@@ -30,6 +30,8 @@ namespace Device
   invoke <method> [<text>...] as a debugger: run a method of the screen on top, or a static Class.Method,
                               and print its result (reaches what a licence check keeps behind it)
   services | receivers        list running services / registered receivers' actions
+  broadcast <action>          send a broadcast (as am broadcast -a), e.g. to let an alarm go off now
+  alarms                      list the app's pending alarms
   start | restart | terminate open the app / close and restart it / close it with Application.OnTerminate
   wait <seconds>              let time pass
   help | quit";
@@ -78,6 +80,8 @@ namespace Device
 					}
 				case "services": return string.Join ("\n", Services) + "\n";
 				case "receivers": return string.Join ("\n", Receivers) + "\n";
+				case "broadcast": Broadcast (rest); break;
+				case "alarms": return string.Concat (Alarms.Select (a => a.action + " in " + Math.Ceiling (a.seconds) + " s\n"));
 				case "start": Start (); break;
 				case "restart": Restart (); break;
 				case "terminate": Terminate (); break;
