@@ -48,14 +48,7 @@ namespace Java.Lang
 
 		public override string Message => JavaException != null && !ReferenceEquals (JavaException, this) ? JavaException.Message : base.Message;
 
-		public virtual string LocalizedMessage => Message;
-
 		public virtual Throwable Cause => InnerException as Throwable;
-
-		public virtual void PrintStackTrace ()
-		{
-			Console.Error.WriteLine (ToString ());
-		}
 
 		public static Throwable FromException (System.Exception e)
 		{

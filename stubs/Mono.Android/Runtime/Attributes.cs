@@ -31,23 +31,6 @@ namespace Android.Runtime
 		public Type Type { get; }
 	}
 
-	/// <summary>Marks a Java collection returned as a managed enumerable of the given element type.</summary>
-	public static class GenericEnumerable
-	{
-		public static System.Collections.Generic.IEnumerable<T> Cast<T> (System.Collections.IEnumerable source)
-		{
-			foreach (var o in source)
-				yield return (T) o;
-		}
-	}
-
-	[AttributeUsage (AttributeTargets.Assembly, AllowMultiple = true)]
-	public sealed class PreserveAttribute : Attribute
-	{
-		public bool AllMembers { get; set; }
-		public bool Conditional { get; set; }
-	}
-
 	public enum JniHandleOwnership
 	{
 		DoNotTransfer = 0,

@@ -30,11 +30,6 @@ namespace Android.Runtime
 			return cachedJniClassHandle;
 		}
 
-		public static IntPtr FindClass (Type type)
-		{
-			return FindClass (GetJniName (type));
-		}
-
 		static Type Class (IntPtr jclass)
 		{
 			return JavaVM.Get (jclass) as Type ?? throw new ArgumentException ("Not a class handle");
@@ -91,7 +86,6 @@ namespace Android.Runtime
 		public static IntPtr NewLocalRef (IntPtr jobject) => JavaVM.AddRef (jobject);
 		public static void DeleteGlobalRef (IntPtr jobject) => JavaVM.Release (jobject);
 		public static void DeleteLocalRef (IntPtr jobject) => JavaVM.Release (jobject);
-		public static void DeleteWeakGlobalRef (IntPtr jobject) => JavaVM.Release (jobject);
 
 		public static IntPtr ToLocalJniHandle (IJavaObject value)
 		{
@@ -103,14 +97,7 @@ namespace Android.Runtime
 			return value == null ? IntPtr.Zero : Ref (value);
 		}
 
-		public static IntPtr ToJniHandle (IJavaObject value) => JavaVM.HandleOf (value);
-
 		// ---- objects ----
-		public static IntPtr AllocObject (IntPtr jclass)
-		{
-			return JavaVM.NewRef (System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject (Class (jclass)));
-		}
-
 		public static IntPtr NewObject (IntPtr jclass, IntPtr jmethod) => NewObject (jclass, jmethod, new JValue [0]);
 
 		public static IntPtr NewObject (IntPtr jclass, IntPtr jmethod, params JValue [] parms)
@@ -208,11 +195,6 @@ namespace Android.Runtime
 			return dest;
 		}
 
-		public static T [] GetArray<T> (IntPtr array_ptr)
-		{
-			return (T []) GetArray (array_ptr, JniHandleOwnership.DoNotTransfer, typeof (T));
-		}
-
 		public static void CopyArray (IntPtr src, Array dest)
 		{
 			if (src != IntPtr.Zero && dest != null)
@@ -246,18 +228,5 @@ namespace Android.Runtime
 					dest.SetValue (JavaVM.FromJava (v, e), i);
 			}
 		}
-
-		public static int GetArrayLength (IntPtr array_ptr)
-		{
-			return ((Array) JavaVM.Get (array_ptr)).Length;
-		}
-
-		// ---- exceptions ----
-		public static void Throw (IntPtr obj)
-		{
-			throw JavaVM.Translate ((Exception) JavaVM.Get (obj));
-		}
-
-		public static void ExceptionClear () { }
 	}
 }

@@ -193,11 +193,6 @@ namespace Android.Runtime
 		}
 	}
 
-	public static class OutputStreamInvoker
-	{
-		public static Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => InputStreamInvoker.FromJniHandle (handle, transfer);
-	}
-
 	public static class InputStreamAdapter
 	{
 		public static IntPtr ToLocalJniHandle (Stream value) => JavaVM.NewRef (value);
