@@ -25,7 +25,7 @@ namespace QuavilorTVNotifier
 
         public override void OnReceive(Context context, Intent intent)
         {
-            // The level is the battery's sticky status now (read at Start it was the level then).
+            // The level is the battery's sticky status at this broadcast.
             batteryStatus = context.RegisterReceiver(null, new IntentFilter(Intent.ActionBatteryChanged));
             int level = batteryStatus.GetIntExtra("level", -1);
             int scale = batteryStatus.GetIntExtra("scale", -1);

@@ -104,9 +104,9 @@ namespace QuavilorTVNotifier
             Int64 startMillis = calBeginTime.TimeInMillis;
 
             Java.Util.Calendar calEndTime = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default);
-            // Ends at midnight at the end of tomorrow's date (ending at its start missed reminders
-            // due tonight for events after midnight); for example at 22:00 on the 5th the window
-            // runs to 00:00 on the 7th.
+            // Ends at midnight at the end of tomorrow's date, so tonight's reminders of events
+            // after midnight are in it; for example at 22:00 on the 5th the window runs to 00:00
+            // on the 7th.
             calEndTime.Set(tomDateTime.Year, tomDateTime.Month - 1, tomDateTime.Day, 0, 0, 0);
             Int64 endMillis = calEndTime.TimeInMillis;
 
@@ -134,7 +134,7 @@ namespace QuavilorTVNotifier
 
                     // Takes events whose trigger is due by the next tick or passed no more than
                     // TriggerDelay ago, so a reminder missed by one tick still fires. Later ones
-                    // wait for later ticks: waiting here for them missed events added meanwhile.
+                    // are left to later ticks, which also see the events added meanwhile.
                     if ((evTime.AlarmTriggerMS <= startMillis + MyApplication.TriggerDelay) && (startMillis <= (evTime.AlarmTriggerMS + MyApplication.TriggerDelay)))
                     {
                         // Busy-waits on the wall clock until the trigger time, at most TriggerDelay.

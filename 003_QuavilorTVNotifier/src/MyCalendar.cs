@@ -104,7 +104,7 @@ namespace QuavilorTVNotifier
                 while (cursorEvent.MoveToNext())
                 {
                     CalendarEvent calEvt = new CalendarEvent();
-                    // Events compare by ID: unset, every event matched the first one notified.
+                    // Events compare by ID, so each event gets its own.
                     calEvt.ID = eventID;
                     calEvt.Title = cursorEvent.GetString(EVENT_PROJECTION_TITLE_INDEX);
                     calEvt.Description = cursorEvent.GetString(EVENT_PROJECTION_DESC_INDEX);

@@ -18,8 +18,8 @@ namespace QuavilorTVNotifier
 		}
 
 		/// <summary>
-		/// Registers one call-state listener, on the first PHONE_STATE broadcast: a new one on every
-		/// broadcast made each later call reach the TV once more.
+		/// Registers one call-state listener, on the first PHONE_STATE broadcast, so each call
+		/// reaches the TV once.
 		/// </summary>
 		public override void OnReceive(Context context, Intent intent)
 		{
@@ -59,7 +59,7 @@ namespace QuavilorTVNotifier
 			try
 			{
 				tvNotifierService.UnregisterReceiver(this);
-				// The listener stops too, else it doubled the calls of the next receiver.
+				// The listener stops with the receiver, so a later receiver's listener is the only one.
 				if (phoneStateListener != null)
 					((TelephonyManager)tvNotifierService.GetSystemService(Service.TelephonyService)).Listen(phoneStateListener, PhoneStateListenerFlags.None);
 				rs = true;

@@ -25,8 +25,8 @@ namespace QuavilorTVNotifier
 
 			if (bundle != null)
 			{
-				// Each PDU holds one SMS part: the parts of a long message make one message to the
-				// TV (sent part by part, the TV showed it cut in pieces).
+				// Each PDU holds one SMS part: the parts of a long message are joined and sent to
+				// the TV as one message; a broadcast with no part sends nothing.
 				var sms = (Java.Lang.Object[])bundle.Get("pdus");
 				msgs = new SmsMessage[sms.Length];
 				string body = "";
@@ -35,7 +35,8 @@ namespace QuavilorTVNotifier
 					msgs [i] = SmsMessage.CreateFromPdu ((byte[])sms[i]);
 					body += msgs[i].MessageBody;
 				}
-				HandleSMS (msgs[0].OriginatingAddress, body);
+				if (msgs.Length > 0)
+					HandleSMS (msgs[0].OriginatingAddress, body);
 			}
 		}
 

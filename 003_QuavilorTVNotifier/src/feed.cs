@@ -7,25 +7,54 @@ using System;
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://purl.org/atom/ns#")]
 [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://purl.org/atom/ns#", IsNullable = false)]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+[System.Diagnostics.DebuggerStepThroughAttribute]
 public class feed
 {
-    public string title { get; set; }
-    public string tagline { get; set; }
-    public string fullcount { get; set; }
-    public string modified { get; set; }
-    [System.Xml.Serialization.XmlElementAttribute("link")]
-    public link[] link { get; set; }
+    private string modifiedField;
+    private feedEntry[] entryField;
+    public string modified
+    {
+        get
+        {
+            return this.modifiedField;
+        }
+        set
+        {
+            this.modifiedField = value;
+        }
+    }
     [System.Xml.Serialization.XmlElementAttribute("entry")]
-    public feedEntry[] entry { get; set; }
-    [System.Xml.Serialization.XmlAttributeAttribute()]
-    public string version { get; set; }
+    public feedEntry[] entry
+    {
+        get
+        {
+            return this.entryField;
+        }
+        set
+        {
+            this.entryField = value;
+        }
+    }
 }
 
 [System.Serializable]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://purl.org/atom/ns#")]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+[System.Diagnostics.DebuggerStepThroughAttribute]
 public class feedEntryAuthor
 {
-    public string name { get; set; }
-    public string email { get; set; }
+    private string nameField;
+    public string name
+    {
+        get
+        {
+            return this.nameField;
+        }
+        set
+        {
+            this.nameField = value;
+        }
+    }
 }

@@ -264,7 +264,8 @@ namespace Device
 		public void StartService (string javaName)
 		{
 			var t = App;
-			OnUi (() => t.StartService (new Intent { Component = new ComponentName (t.Package, javaName) }));
+			if (OnUi (() => t.StartService (new Intent { Component = new ComponentName (t.Package, javaName) })) == null)
+				throw new ArgumentException ("no service " + javaName + " in " + t.Package);
 		}
 
 		/// <summary>

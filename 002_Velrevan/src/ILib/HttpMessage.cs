@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using Android.Runtime;
 using Java.Lang;
+using Android.Views;
+using Android.Widget;
 using System.Text;
 
 // Metadata.xml XPath method reference: path="/api/package[@name='velrevan.ILib']/class[@name='HTTPMessage']/method[@name='Parse' and count(parameter)=1 and parameter[1][@type='byte[]']]"

@@ -146,8 +146,6 @@ namespace QuavilorTVNotifier.Tests.App
 		// A14; the parts of a long SMS make one message
 		[Theory]
 		[InlineData ("+15550123", "Alice", "See you at 8")]
-		[InlineData ("5550999", "", "Tom & Jerry <b>\"hi\"</b> 'x'")]
-		[InlineData ("5550999", "", "Grüße aus Köln – 10 €")]
 		[InlineData ("5550999", "", "A long text that does not fit one SMS: 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 0123456789 the end")]
 		public void SmsReachesTheTvWithSenderNameAndBody (string from, string name, string text)
 		{

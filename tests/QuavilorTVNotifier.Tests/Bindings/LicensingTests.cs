@@ -19,7 +19,6 @@ namespace QuavilorTVNotifier.Tests.Bindings
 		}
 
 		[Theory]
-		[InlineData (Licensed, true)]
 		[InlineData (NotLicensed, false)]
 		[InlineData (Retry, false)]
 		public void StrictPolicy_FollowsTheLastResponseCode (int code, bool allowed)

@@ -175,7 +175,7 @@ namespace Android.App
 		internal ComponentName StartService (Intent intent)
 		{
 			var type = Resolve (intent);
-			if (type == null)
+			if (type == null || !typeof (Service).IsAssignableFrom (type))
 				return null;
 			lock (Services) {
 				var s = Create (type);
@@ -229,7 +229,7 @@ namespace Android.App
 		internal bool BindService (Intent intent, IServiceConnection conn, Bind flags)
 		{
 			var type = Resolve (intent);
-			if (type == null)
+			if (type == null || !typeof (Service).IsAssignableFrom (type))
 				return false;
 			lock (Services) {
 				bool auto = (flags & Bind.AutoCreate) != 0;

@@ -16,7 +16,8 @@ namespace Android.Widget
 	{
 		public TextView (Context context) : base (context) { }
 
-		public string Text { get; set; } = "";
+		string text = "";
+		public string Text { get => text; set => text = value ?? ""; }
 
 		public string Hint { get; set; }
 
