@@ -32,7 +32,7 @@ namespace velrevan.ILib
 				var buffer = new byte [bufferSize];
 				try {
 					int n;
-					while (!stopped && (n = input.Read (buffer, 0, buffer.Length)) > 0)
+					while (!stopped && (n = input.Read (buffer, 0, buffer.Length)) > 0 && !stopped)
 						handler.OnRead (this, input, buffer, n);
 				} catch (Exception e) when (e is IOException || e is ObjectDisposedException) {
 				}
@@ -51,11 +51,25 @@ namespace velrevan.ILib
 			stopped = true;
 		}
 
+		/// <summary>Writes the bytes; a write that fails is dropped (the reader sees the stream end).</summary>
 		public void Write (byte [] buffer, int offset, int length)
 		{
+			try {
+				WriteEx (buffer, offset, length);
+			} catch (IOException) {
+			}
+		}
+
+		/// <summary>Writes the bytes; a write that fails throws IOException to the caller.</summary>
+		public void WriteEx (byte [] buffer, int offset, int length)
+		{
 			lock (output) {
-				output.Write (buffer, offset, length);
-				output.Flush ();
+				try {
+					output.Write (buffer, offset, length);
+					output.Flush ();
+				} catch (Exception e) when (e is ObjectDisposedException || e is NotSupportedException) {
+					throw new IOException (e.Message, e);
+				}
 			}
 		}
 	}

@@ -1,5 +1,5 @@
 // Stands in for the Java interfaces of velrevan.ILib that the UPnP library calls back, and for its
-// thread factory and RunnableWithParameters. Members are named as the binding looks them up.
+// thread factory, RunnableWithParameters and RefParameter. Members are named as the binding looks them up.
 using System;
 using System.Threading;
 
@@ -50,6 +50,12 @@ namespace velrevan.ILib
 		}
 
 		public void run () => handler.run (parameters);
+	}
+
+	/// <summary>Holds a value that a method hands back through its parameter.</summary>
+	public class RefParameter
+	{
+		public object value;
 	}
 
 	/// <summary>Makes the library's threads: background threads that, like Java's, end with an

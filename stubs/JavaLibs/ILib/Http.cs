@@ -11,6 +11,7 @@ using Java.Net;
 using Org.Apache.Http;
 using Org.Apache.Http.Entity;
 using Org.Apache.Http.Message;
+using Org.Apache.Http.Protocol;
 
 namespace velrevan.ILib
 {
@@ -163,7 +164,9 @@ namespace velrevan.ILib
 				lock (directories)
 					page = directories.Where (d => m.DirectiveObj.StartsWith (d.Key, StringComparison.Ordinal)).OrderByDescending (d => d.Key.Length).Select (d => d.Value).FirstOrDefault ();
 				var response = new BasicHttpResponse (new BasicStatusLine (404, "Not Found"));
-				page?.handle (Http.ToRequest (m), response, null);
+				var context = new BasicHttpContext ();
+				context.SetAttribute ("http.connection", connection);
+				page?.handleRequest (Http.ToRequest (m), response, context);
 				var answer = Http.ToMessage (response);
 				answer.AddTag ("Connection", "close");
 				Http.Write (stream, answer);
@@ -210,11 +213,21 @@ namespace velrevan.ILib
 		}
 
 		/// <summary>Hands the request to the handler as HTTPMessages (the answer starts as 200 OK) and
-		/// fills the response from its answer.</summary>
-		public void handle (IHttpRequest request, IHttpResponse response, Org.Apache.Http.Protocol.IHttpContext context)
+		/// fills the response from its answer. The request's addresses are those of the context's
+		/// connection ("http.connection"), when it has one.</summary>
+		public void handleRequest (IHttpRequest request, IHttpResponse response, IHttpContext context)
 		{
 			var answer = new HTTPMessage { StatusCode = 200, StatusData = "OK" };
-			handler.OnRequest (Http.ToMessage (request), answer);
+			var m = Http.ToMessage (request);
+			if (context?.GetAttribute ("http.connection") is Java.Net.Socket connection) {
+				var remote = (System.Net.IPEndPoint) connection.NetSocket.RemoteEndPoint;
+				var local = (System.Net.IPEndPoint) connection.NetSocket.LocalEndPoint;
+				m.remoteAddress = new InetAddress (remote.Address);
+				m.remotePort = remote.Port;
+				m.localAddress = new InetAddress (local.Address);
+				m.localPort = local.Port;
+			}
+			handler.OnRequest (m, answer);
 			response.StatusLine = new BasicStatusLine (answer.StatusCode, answer.StatusData);
 			var tags = answer.getHeaderTags ();
 			while (tags.HasMoreElements ()) {
@@ -223,6 +236,9 @@ namespace velrevan.ILib
 			}
 			response.Entity = new ByteArrayEntity (answer.GetBodyBuffer ());
 		}
+
+		/// <summary>The same, as org.apache.http's HttpRequestHandler names it.</summary>
+		public void handle (IHttpRequest request, IHttpResponse response, IHttpContext context) => handleRequest (request, response, context);
 	}
 
 	/// <summary>Reading and writing messages, and turning HTTPMessages into org.apache.http ones and back.</summary>

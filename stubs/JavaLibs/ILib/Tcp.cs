@@ -13,6 +13,9 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
 using Java.Net;
+using CertificateException = Java.Security.Cert.CertificateException;
+using CertificateFactory = Java.Security.Cert.CertificateFactory;
+using Javax.Net.Ssl;
 using SocketAddress = Java.Net.SocketAddress;
 
 namespace velrevan.ILib
@@ -62,14 +65,16 @@ namespace velrevan.ILib
 
 		public void Connect (InetAddress address, int port, TCPClientHandler handler)
 		{
-			Run (new TCPClientTask (this, null, null, address, port, handler));
+			Run (new TCPClientTask (this, null, address, port, handler));
 		}
 
 		/// <summary>Connects over TLS, trusting a server whose certificate has the SHA-1 fingerprint
 		/// given in hex (any server when it is null or empty).</summary>
 		public void TLSConnect (InetAddress address, int port, string fingerprint, object state, TCPClientHandler handler)
 		{
-			Run (new TCPClientTask (this, new SimpleTrustManager (this, fingerprint), state, address, port, handler));
+			var context = SSLContext.GetInstance ("TLS");
+			context.Init (null, new ITrustManager [] { new SimpleTrustManager (this, fingerprint) }, null);
+			Run (new TCPClientTask (this, context, state, null, address, port, handler));
 		}
 
 		void Run (TCPClientTask task)
@@ -111,7 +116,9 @@ namespace velrevan.ILib
 					t.Close ();
 		}
 
-		public class SimpleTrustManager
+		/// <summary>Trusts a chain whose first certificate has the SHA-1 fingerprint (any chain when the
+		/// fingerprint is null or empty); a chain it does not trust throws CertificateException.</summary>
+		public class SimpleTrustManager : Java.Lang.Object, IX509TrustManager
 		{
 			readonly string fingerprint;
 
@@ -120,15 +127,26 @@ namespace velrevan.ILib
 				this.fingerprint = fingerprint?.Replace (":", "");
 			}
 
-			internal bool Trusts (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+			public void checkClientTrusted (Java.Security.Cert.X509Certificate [] chain, string authType) => Check (chain);
+			public void checkServerTrusted (Java.Security.Cert.X509Certificate [] chain, string authType) => Check (chain);
+			public Java.Security.Cert.X509Certificate [] getAcceptedIssuers () => new Java.Security.Cert.X509Certificate [0];
+
+			void Check (Java.Security.Cert.X509Certificate [] chain)
 			{
-				return string.IsNullOrEmpty (fingerprint) || certificate != null && string.Equals (certificate.GetCertHashString (), fingerprint, StringComparison.OrdinalIgnoreCase);
+				if (string.IsNullOrEmpty (fingerprint))
+					return;
+				if (chain == null || chain.Length == 0 || !string.Equals (Convert.ToHexString (System.Security.Cryptography.SHA1.HashData (chain [0].GetEncoded ())), fingerprint, StringComparison.OrdinalIgnoreCase))
+					throw new CertificateException ("The server's certificate is not the one trusted");
 			}
+
+			void IX509TrustManager.CheckClientTrusted (Java.Security.Cert.X509Certificate [] chain, string authType) => checkClientTrusted (chain, authType);
+			void IX509TrustManager.CheckServerTrusted (Java.Security.Cert.X509Certificate [] chain, string authType) => checkServerTrusted (chain, authType);
+			Java.Security.Cert.X509Certificate [] IX509TrustManager.GetAcceptedIssuers () => getAcceptedIssuers ();
 		}
 
 		public class TCPClientTask : TCPClient, ForciblyInterruptible
 		{
-			readonly SimpleTrustManager trust;
+			readonly SSLContext context;
 			readonly object state, sendLock = new object ();
 			readonly InetAddress address;
 			readonly int port;
@@ -137,16 +155,21 @@ namespace velrevan.ILib
 			Stream stream;
 			string cipher;
 			volatile TCPClientReadStreamHandler streamHandler;
+			volatile RefParameter [] manualStreams;
 			Task sending = Task.CompletedTask;
 
-			public TCPClientTask (FakeAsyncTCPClient owner, SimpleTrustManager trust, object state, InetAddress address, int port, TCPClientHandler handler)
+			/// <summary>A task that connects over TLS when given a context, once run.</summary>
+			public TCPClientTask (FakeAsyncTCPClient owner, SSLContext context, object state, ILibThreadFactory factory, InetAddress address, int port, TCPClientHandler handler)
 			{
-				this.trust = trust;
+				this.context = context;
 				this.state = state;
 				this.address = address;
 				this.port = port;
 				this.handler = handler;
 			}
+
+			public TCPClientTask (FakeAsyncTCPClient owner, ILibThreadFactory factory, InetAddress address, int port, TCPClientHandler handler)
+				: this (owner, null, null, factory, address, port, handler) { }
 
 			public object getStateObject () => state;
 
@@ -158,8 +181,8 @@ namespace velrevan.ILib
 				try {
 					socket.Connect (address.Address, port);
 					stream = new NetworkStream (socket);
-					if (trust != null) {
-						var ssl = new SslStream (stream, false, trust.Trusts);
+					if (context != null) {
+						var ssl = new SslStream (stream, false, Trusts);
 						ssl.AuthenticateAsClient (address.HostAddress);
 						cipher = ssl.NegotiatedCipherSuite.ToString ();
 						stream = ssl;
@@ -173,6 +196,11 @@ namespace velrevan.ILib
 				var buffer = new byte [4096];
 				try {
 					while (true) {
+						var manual = manualStreams;
+						if (manual != null) {
+							manual [0].value = manual [1].value = stream;
+							return;
+						}
 						if (streamHandler != null) {
 							streamHandler.OnReceive (this, stream);
 							break;
@@ -216,6 +244,31 @@ namespace velrevan.ILib
 				streamHandler = handler;
 			}
 
+			/// <summary>From now on the caller reads and writes the connection itself: the task stops
+			/// reading and puts the connection's input and output streams in the two parameters.</summary>
+			public void SetUseManualStreams (RefParameter input, RefParameter output)
+			{
+				manualStreams = new [] { input ?? new RefParameter (), output ?? new RefParameter () };
+			}
+
+			/// <summary>Checks the server's chain with the context's X.509 trust managers, or else as the system does.</summary>
+			bool Trusts (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+			{
+				var managers = context.TrustManagers?.OfType<IX509TrustManager> ().ToList ();
+				if (managers == null || managers.Count == 0)
+					return errors == SslPolicyErrors.None;
+				var factory = CertificateFactory.GetInstance ("X.509");
+				var certificates = chain?.ChainElements.Count > 0 ? chain.ChainElements.Select (e => e.Certificate.RawData) : certificate == null ? Enumerable.Empty<byte []> () : new [] { certificate.GetRawCertData () };
+				var javaChain = certificates.Select (c => (Java.Security.Cert.X509Certificate) factory.GenerateCertificate (new MemoryStream (c))).ToArray ();
+				try {
+					foreach (var m in managers)
+						m.CheckServerTrusted (javaChain, "RSA");
+					return true;
+				} catch (CertificateException) {
+					return false;
+				}
+			}
+
 			public void Close ()
 			{
 				try {
@@ -231,8 +284,12 @@ namespace velrevan.ILib
 
 	public class FakeAsyncTCPListener
 	{
+		/// <summary>Sessions receiving at once, for a listener made after it is set; a later session waits for one to close.</summary>
+		public static int MaxThreadCount = 10;
+
 		public TCPSessionHandler SessionCallback;
 
+		readonly SemaphoreSlim slots = new SemaphoreSlim (MaxThreadCount);
 		readonly int port;
 		readonly List<TCPSessionImpl> sessions = new List<TCPSessionImpl> ();
 		ServerSocket server;
@@ -345,11 +402,14 @@ namespace velrevan.ILib
 
 			public void run ()
 			{
+				listener.slots.Wait ();
 				try {
 					int n;
 					while ((n = socket.InputStream.Read (buffer, 0, buffer.Length)) > 0)
 						receiver?.OnReceive (this, buffer, n);
 				} catch (Exception e) when (e is IOException || e is ObjectDisposedException) {
+				} finally {
+					listener.slots.Release ();
 				}
 				Close ();
 			}

@@ -36,6 +36,9 @@ namespace velrevan.ILib
 			socket.NetSocket.ReceiveBufferSize = size;
 		}
 
+		/// <summary>How long one receive waits, in milliseconds (0: without end); receiving goes on after it.</summary>
+		public void setRecvTimeout (int milliseconds) => socket.NetSocket.ReceiveTimeout = milliseconds;
+
 		public void SetMulticastTTL (int ttl)
 		{
 			socket.NetSocket.SetSocketOption (SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, ttl);
@@ -58,14 +61,16 @@ namespace velrevan.ILib
 		{
 			while (true) {
 				var packet = new DatagramPacket (new byte [bufferSize], bufferSize);
+				IPEndPoint local;
 				try {
 					socket.Receive (packet);
-				} catch (SocketException e) when (e.SocketErrorCode == SocketError.ConnectionReset) {
+					local = (IPEndPoint) socket.NetSocket.LocalEndPoint;
+				} catch (SocketException e) when (e.SocketErrorCode == SocketError.ConnectionReset || e.SocketErrorCode == SocketError.ConnectionRefused || e.SocketErrorCode == SocketError.TimedOut) {
+					// an earlier send found no one at its port, or the receive timeout passed
 					continue;
 				} catch (Exception e) when (e is SocketException || e is ObjectDisposedException) {
 					return;
 				}
-				var local = (IPEndPoint) socket.NetSocket.LocalEndPoint;
 				var data = packet.GetData ().AsSpan (0, packet.Length).ToArray ();
 				handler.OnReceiveFrom (packet.SocketAddress, new InetAddress (local.Address), local.Port, data, data.Length);
 			}
@@ -125,6 +130,7 @@ namespace velrevan.ILib
 	public class FakeAsyncMulticastSocket
 	{
 		readonly List<FakeAsyncMulticastSocketTask> tasks = new List<FakeAsyncMulticastSocketTask> ();
+		string ownerName = "FakeAsyncMulticastSocket";
 
 		/// <summary>One task, on the loopback address, at a free port.</summary>
 		public FakeAsyncMulticastSocket (AsyncUDPSocketHandler handler) : this (0, handler) { }
@@ -137,7 +143,7 @@ namespace velrevan.ILib
 		public void Start ()
 		{
 			foreach (var t in tasks)
-				ILibThreadFactory.Start ("FakeAsyncMulticastSocket", t.run);
+				ILibThreadFactory.Start (ownerName, t.run);
 		}
 
 		public void Stop ()
@@ -158,5 +164,22 @@ namespace velrevan.ILib
 
 		public void SetBufferSize (int size) => tasks.ForEach (t => t.SetBufferSize (size));
 		public void SetMulticastTTL (int ttl) => tasks.ForEach (t => t.SetMulticastTTL (ttl));
+		public void setRecvTimeout (int milliseconds) => tasks.ForEach (t => t.setRecvTimeout (milliseconds));
+
+		/// <summary>Names the receiving threads that Start makes.</summary>
+		public void SetOwnerName (string name) => ownerName = name;
+
+		public TaskIterator getTaskIterator () => new TaskIterator (tasks.ToList ());
+
+		/// <summary>A java.util.Iterator over the socket's tasks.</summary>
+		public class TaskIterator
+		{
+			readonly List<FakeAsyncMulticastSocketTask> tasks;
+			int index;
+
+			public TaskIterator (List<FakeAsyncMulticastSocketTask> tasks) { this.tasks = tasks; }
+			public bool hasNext () => index < tasks.Count;
+			public object next () => tasks [index++];
+		}
 	}
 }

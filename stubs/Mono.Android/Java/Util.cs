@@ -60,11 +60,23 @@ namespace Java.Util
 		public object NextElement () => items [next++];
 	}
 
-	[Register ("java/util/Iterator", "", "")]
+	[Register ("java/util/Iterator", "", "Java.Util.IIteratorInvoker")]
 	public interface IIterator : IJavaObject
 	{
 		bool HasNext ();
 		object Next ();
+	}
+
+	/// <summary>An iterator of the Java side, called through JNI.</summary>
+	sealed class IIteratorInvoker : Java.Lang.Object, IIterator
+	{
+		public IIteratorInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public bool HasNext () => JNIEnv.CallBooleanMethod (Handle, Method ("hasNext", "()Z"));
+
+		public object Next () => GetObject<Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, Method ("next", "()Ljava/lang/Object;")), JniHandleOwnership.TransferLocalRef);
+
+		IntPtr Method (string name, string signature) => JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), name, signature);
 	}
 
 	[Register ("java/util/Comparator", "", "")]

@@ -19,7 +19,21 @@ namespace Org.Apache.Http
 namespace Org.Apache.Http.Protocol
 {
 	[Register ("org/apache/http/protocol/HttpContext", "", "")]
-	public interface IHttpContext : IJavaObject { }
+	public interface IHttpContext : IJavaObject
+	{
+		object GetAttribute (string id);
+		void SetAttribute (string id, object obj);
+	}
+
+	/// <summary>The attributes of one request, such as its connection ("http.connection").</summary>
+	[Register ("org/apache/http/protocol/BasicHttpContext", DoNotGenerateAcw = true)]
+	public class BasicHttpContext : Java.Lang.Object, IHttpContext
+	{
+		readonly System.Collections.Generic.Dictionary<string, object> attributes = new System.Collections.Generic.Dictionary<string, object> ();
+
+		public object GetAttribute (string id) => attributes.TryGetValue (id, out var o) ? o : null;
+		public void SetAttribute (string id, object obj) => attributes [id] = obj;
+	}
 
 	[Register ("org/apache/http/protocol/HttpRequestHandler", "", "")]
 	public interface IHttpRequestHandler : IJavaObject

@@ -39,5 +39,23 @@ namespace QuavilorTVNotifier.Tests.ILib
 			Assert.Equal ($"M-SEARCH from 127.0.0.1:{port} at {port}", inbox.Next ());
 			ssdp.Stop ();
 		}
+
+		[Fact]
+		public void AConnectedTaskKeepsReceivingAfterASendToAClosedPort ()
+		{
+			var udp = new FakeAsyncUDPSocket ();
+			var inbox = new Datagrams ();
+			var socket = new DatagramSocket (new InetSocketAddress (Loopback, 0));
+			var task = udp.Create (socket, inbox);
+			int peerPort = FreePort ();
+			task.Connect (new InetSocketAddress (Loopback, peerPort));
+			udp.Start (task);
+			task.Send (new DatagramPacket (Bytes ("anyone?"), 7, Loopback, peerPort));
+			System.Threading.Thread.Sleep (300);
+			using var peer = new System.Net.Sockets.UdpClient (new System.Net.IPEndPoint (System.Net.IPAddress.Loopback, peerPort));
+			peer.Send (Bytes ("late"), 4, "127.0.0.1", socket.LocalPort);
+			Assert.Equal ($"late from 127.0.0.1:{peerPort} at {socket.LocalPort}", inbox.Next ());
+			udp.Stop ();
+		}
 	}
 }

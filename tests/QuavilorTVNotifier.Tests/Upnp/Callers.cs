@@ -60,10 +60,13 @@ namespace QuavilorTVNotifier.Tests.Upnp
 	{
 		public readonly Inbox<string> Calls = new Inbox<string> ();
 		public UPnPInvokeException Error;
+		public UPnPDevice Device;
 
 		public void OnGenericRemoteInvoke (UPnPAction p0, Attributes p1, IList<BasicNameValuePair> p2)
 		{
 			Calls.Add (p0.Name + " NewLevel=" + p1.GetValue ("NewLevel"));
+			if (Device != null)
+				Calls.Add ($"from {Device.CallerAddress?.HostAddress}:{Device.CallerPort} to {Device.ReceiverAddress?.HostAddress}:{Device.ReceiverPort}");
 			if (Error != null)
 				throw Error;
 			p2.Add (new BasicNameValuePair ("OldLevel", "10"));

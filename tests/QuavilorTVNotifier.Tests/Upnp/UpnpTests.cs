@@ -131,6 +131,16 @@ namespace QuavilorTVNotifier.Tests.Upnp
 			Assert.Same (state, a.state);
 		}
 
+		[Fact]
+		public void AHostedActionsHandlerSeesTheCallersAddressAndItsOwn ()
+		{
+			lamp.Device = Host ();
+			var service = Search (LampType).Item2.Added.Next ().GetService (Dimming).Single ();
+			service.GenericInvoke ("SetLevel", new [] { new BasicNameValuePair ("NewLevel", "42") }, null, null, new Answers ());
+			lamp.Calls.Next ();
+			Assert.Matches ($@"^from 127\.0\.0\.1:[1-9]\d* to 127\.0\.0\.1:{new Uri (lamp.Device.LocationURL).Port}$", lamp.Calls.Next ());
+		}
+
 		[Theory]
 		[InlineData ("Dim", "NewLevel", 401, "Invalid Action")]
 		[InlineData ("SetLevel", "Level", 402, "Invalid Args")]
