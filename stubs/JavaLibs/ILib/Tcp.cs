@@ -198,7 +198,8 @@ namespace velrevan.ILib
 					while (true) {
 						var manual = manualStreams;
 						if (manual != null) {
-							manual [0].value = manual [1].value = stream;
+							foreach (var r in manual.Where (r => r != null))
+								r.value = stream;
 							return;
 						}
 						if (streamHandler != null) {
@@ -248,7 +249,7 @@ namespace velrevan.ILib
 			/// reading and puts the connection's input and output streams in the two parameters.</summary>
 			public void SetUseManualStreams (RefParameter input, RefParameter output)
 			{
-				manualStreams = new [] { input ?? new RefParameter (), output ?? new RefParameter () };
+				manualStreams = new [] { input, output };
 			}
 
 			/// <summary>Checks the server's chain with the context's X.509 trust managers, or else as the system does.</summary>
@@ -258,7 +259,7 @@ namespace velrevan.ILib
 				if (managers == null || managers.Count == 0)
 					return errors == SslPolicyErrors.None;
 				var factory = CertificateFactory.GetInstance ("X.509");
-				var certificates = chain?.ChainElements.Count > 0 ? chain.ChainElements.Select (e => e.Certificate.RawData) : certificate == null ? Enumerable.Empty<byte []> () : new [] { certificate.GetRawCertData () };
+				var certificates = chain?.ChainElements.Select (e => e.Certificate.RawData) ?? Enumerable.Empty<byte []> ();
 				var javaChain = certificates.Select (c => (Java.Security.Cert.X509Certificate) factory.GenerateCertificate (new MemoryStream (c))).ToArray ();
 				try {
 					foreach (var m in managers)
