@@ -17,7 +17,7 @@ namespace QuavilorTVNotifier
     public class CalendarReceiver : BroadcastReceiver
     {
         TVNotifierService tvNotifierService;
-        bool stop;
+        volatile bool stop;
         Thread thSetAlarm;
         AlarmManager alarmManager;
         PendingIntent pendingIntent;
@@ -78,7 +78,8 @@ namespace QuavilorTVNotifier
                 {
                     this.thSetAlarm.Join();
                 }
-
+                // An alarm the thread armed before seeing stop is cancelled too.
+                StopAlarm();
 
                 this.tvNotifierService.UnregisterReceiver(this);
 

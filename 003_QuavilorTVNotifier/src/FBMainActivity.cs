@@ -100,11 +100,13 @@ namespace QuavilorTVNotifier
 				txtLogin.Text = "Login";
 			}
 
-			// Settings stays null until EventHandler first creates it.
-			if (app.settings != null) {
-				app.settings.Open (this);
-				chkNotifyFBMessages.Checked = app.settings.NotifyFBMessage;
+			// Settings are created on first use and reloaded on every resume, before the checkbox
+			// reads from them, so a later save keeps the other saved options.
+			if (app.settings == null) {
+				app.settings = new Settings ();
 			}
+			app.settings.Open (this);
+			chkNotifyFBMessages.Checked = app.settings.NotifyFBMessage;
 
 			// Binding here is paired with the unbind in OnPause. The binder arrives later through
 			// SetTVNotifierServiceBinder and OnActivityBound.
@@ -308,30 +310,39 @@ namespace QuavilorTVNotifier
 				if (accessToken == null || accessToken == "") {
 					ResetFacebook ();
 				} else {
-					// An existing MyFacebook is kept, so the replay from OnResume does not replace
-					// it.
-					if (app.myFacebook == null) {
+					// An existing MyFacebook with the same token is kept, so the replay from
+					// OnResume does not replace it; a new login replaces it.
+					if (app.myFacebook == null || app.myFacebook.AccessToken != accessToken) {
 						app.myFacebook = new MyFacebook (requestCode, resultCode, data);
 					}
 					
 					fb = new FacebookClient (accessToken);
 					
-					try {
-						// Only FacebookOAuthException resets the login. Other exceptions propagate
-						// from here.
-						var profileInfo = fb.Get ("me") as JsonObject;
-						var loggedInUser = JsonConvert.DeserializeObject<FBLoggedInUser> (profileInfo.ToString ());
+					// The profile is fetched off the UI thread, where network calls throw, and shown
+					// on it.
+					new System.Threading.Thread (() => {
+						try {
+							// Only FacebookOAuthException resets the login. Other failures leave the
+							// profile as it is.
+							var profileInfo = fb.Get ("me") as JsonObject;
+							var loggedInUser = JsonConvert.DeserializeObject<FBLoggedInUser> (profileInfo.ToString ());
 
-						string url = (Environment.GetEnvironmentVariable("FACEBOOK_GRAPH_URL") ?? "https://graph.facebook.com/") + userId + "/picture?type=" + "square" + "&access_token=" + accessToken;
+							string url = (Environment.GetEnvironmentVariable("FACEBOOK_GRAPH_URL") ?? "https://graph.facebook.com/") + userId + "/picture?type=" + "square" + "&access_token=" + accessToken;
 
-						var imageInfo = BitmapFactory.DecodeStream (new URL (url).OpenStream ());
-						var userName = loggedInUser.name;
+							Bitmap imageInfo;
+							using (var picture = new URL (url).OpenStream ())
+								imageInfo = BitmapFactory.DecodeStream (picture);
+							var userName = loggedInUser.name;
 
-						userImage.SetImageBitmap (imageInfo);
-						txtUser.Text = userName;
-					} catch (FacebookOAuthException) {
-						ResetFacebook ();
-					}
+							RunOnUiThread (() => {
+								userImage.SetImageBitmap (imageInfo);
+								txtUser.Text = userName;
+							});
+						} catch (FacebookOAuthException) {
+							RunOnUiThread (ResetFacebook);
+						} catch (Exception) {
+						}
+					}).Start ();
 				}
 				break;
 			case Result.Canceled:
@@ -380,6 +391,7 @@ namespace QuavilorTVNotifier
 			TextView txtUser = FindViewById<TextView> (Resource.Id.txtUser);
 			userImage.SetImageResource (Resource.Drawable.FB);
 			txtUser.Text = "Username";			
+			FindViewById<TextView> (Resource.Id.txtLogin).Text = "Login";
 		}
 
 		#region IMyActivity

@@ -34,7 +34,15 @@ namespace QuavilorTVNotifier
 			webView.LoadUrl(url.AbsoluteUri);
 		}
 
+		/// <summary>
+		/// Asks for the user's id off the UI thread, where network calls throw, then finishes on it.
+		/// </summary>
 		private void Done(string url)
+		{
+			new System.Threading.Thread(() => Answer(url)).Start();
+		}
+
+		private void Answer(string url)
 		{
 			Intent result = new Intent();
 			FacebookOAuthResult oauthResult;
@@ -46,7 +54,7 @@ namespace QuavilorTVNotifier
 					var me = (IDictionary<string, object>)new FacebookClient(oauthResult.AccessToken).Get("me");
 					result.PutExtra("UserId", Convert.ToString(me["id"]));
 				}
-				catch (FacebookApiException e)
+				catch (Exception e)
 				{
 					result.PutExtra("Exception", e.Message);
 				}
@@ -57,8 +65,10 @@ namespace QuavilorTVNotifier
 				if (oauthResult != null)
 					result.PutExtra("Exception", oauthResult.ErrorDescription);
 			}
-			SetResult(Result.Ok, result);
-			Finish();
+			RunOnUiThread(() => {
+				SetResult(Result.Ok, result);
+				Finish();
+			});
 		}
 
 		/// <summary>

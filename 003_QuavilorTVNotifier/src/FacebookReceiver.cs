@@ -20,7 +20,7 @@ namespace QuavilorTVNotifier
 		const string action = "com.aj.daldazo.fbmessage";
 
 		DaldaZo.TVNotifierService tvNotifierService;
-		bool stop;
+		volatile bool stop;
 		Thread thSetAlarm;
 
 		AlarmManager alarmManager;
@@ -81,11 +81,13 @@ namespace QuavilorTVNotifier
 			try {
 				StopAlarm ();
 				// The worker checks stop between steps and will not set another alarm once it sees
-				// the flag. Any exception makes Stop return false.
+				// the flag; one it set before seeing it is cancelled after the join. Any exception
+				// makes Stop return false.
 				stop = true;
 				if (thSetAlarm != null) {
 					thSetAlarm.Join ();
 				}
+				StopAlarm ();
 				tvNotifierService.UnregisterReceiver (this);
 				ret = true;
 			} catch {
@@ -162,6 +164,8 @@ namespace QuavilorTVNotifier
 					//x2 Time on each facebook error 613. 
 					triggerDelay*=2;
 				}
+			} catch (Exception) {
+				// Any other failure, such as an unexpected answer, skips this check only.
 			}
 
 			if (stop == true) {

@@ -59,8 +59,14 @@ namespace QuavilorTVNotifier
 				f.CreateNewFile ();
 			}
 			FileOutputStream fout = new FileOutputStream (path, true);
-			fout.Write (Encoding.UTF8.GetBytes (data + "\r\n"));
-			fout.Close ();
+			try
+			{
+				fout.Write (Encoding.UTF8.GetBytes (data + "\r\n"));
+			}
+			finally
+			{
+				fout.Close ();
+			}
 		}
 
 		public static void Read(Context context, List<Television> lst)

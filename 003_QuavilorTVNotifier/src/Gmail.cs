@@ -102,12 +102,17 @@ namespace QuavilorTVNotifier
 
 			Stream dataStream = response.GetResponseStream ();
 			StreamReader reader = new StreamReader (dataStream);
-			rawResponse = reader.ReadToEnd ();
-			
-			// Clean up the streams and the response.
-			reader.Close ();
-			dataStream.Close ();
-			response.Close ();
+			try
+			{
+				rawResponse = reader.ReadToEnd ();
+			}
+			finally
+			{
+				// Clean up the streams and the response.
+				reader.Close ();
+				dataStream.Close ();
+				response.Close ();
+			}
 
 			return rawResponse;
 		}
@@ -197,7 +202,8 @@ namespace QuavilorTVNotifier
 			}
 			catch(Exception e)
 			{
-				response = "Invalid username or password";
+				// Only a refused login is reported as bad credentials; other failures say what failed.
+				response = (e is WebException we && we.Response is HttpWebResponse r && r.StatusCode == HttpStatusCode.Unauthorized) ? "Invalid username or password" : e.Message;
 				return false;
 			}
 			

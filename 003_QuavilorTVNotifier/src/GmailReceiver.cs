@@ -19,7 +19,7 @@ namespace QuavilorTVNotifier
     {
         private const string action = "com.example.daldazo.gmailmessage";
         TVNotifierService tvNotifierService;
-        bool stop;
+        volatile bool stop;
         Thread thSetAlarm;
         AlarmManager alarmManager;
         PendingIntent pendingIntent;
@@ -86,12 +86,13 @@ namespace QuavilorTVNotifier
                 StopAlarm();
 
                 // Set after the alarm is cancelled so a running check does not re-arm it on its
-                // way out.
+                // way out; an alarm it armed before seeing the flag is cancelled after the join.
                 stop = true;
                 if (this.thSetAlarm != null)
                 {
                     this.thSetAlarm.Join();
                 }
+                StopAlarm();
 
 
                 this.tvNotifierService.UnregisterReceiver(this);

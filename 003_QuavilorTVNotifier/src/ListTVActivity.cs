@@ -334,7 +334,7 @@ namespace QuavilorTVNotifier
 				if (canRead)
 					System.Threading.Monitor.Wait (objLock);
 				
-				for(int i=0; i<this.ListView.Count; i++)
+				for(int i=0; i<items.Count; i++)
 				{
 					Television tv = items [i];
 					tv.Selected = selected;

@@ -20,7 +20,7 @@ namespace QuavilorTVNotifier
     {
         /// <summary>
         /// Distances are in pixels and velocity in pixels per second, all measured rightward from
-        /// the touch-down point.
+        /// the touch-down point on the screen, since the row itself moves under the finger.
         /// </summary>
         private const float SWIPE_MAX_DISTANCE = 300;
         private const float SWIPE_MIN_DISTANCE = 100;
@@ -28,7 +28,7 @@ namespace QuavilorTVNotifier
 
         private Television[] items;
         private Activity context;
-        private int posSwippedView;
+        private System.Collections.Generic.Queue<Television> swippedTVs = new System.Collections.Generic.Queue<Television>();
         private float screenRightEdge;
         private GestureDetector gestureDetector;
         private float prevX;
@@ -108,9 +108,9 @@ namespace QuavilorTVNotifier
             animSwipe.FillAfter = true;
             animSwipe.SetAnimationListener(this);
 
-            // The position is saved before starting, because the view may be rebound before the
-            // animation ends.
-            posSwippedView = ((ViewHolder)v.Tag).position;
+            // The TV is saved before starting, because the view may be rebound before the
+            // animation ends; animations end in the order they start.
+            swippedTVs.Enqueue(items[((ViewHolder)v.Tag).position]);
 			v.StartAnimation(animSwipe);
         }
 
@@ -125,7 +125,7 @@ namespace QuavilorTVNotifier
             {
                 case MotionEventActions.Down:
                     swipped = false;
-                    prevX = e.GetX();
+                    prevX = e.RawX;
                     viewStartX = v.GetX();
                     // dx is the finger's offset inside the row, so SetX(curX - dx) keeps the same
                     // point of the row under the finger.
@@ -153,7 +153,7 @@ namespace QuavilorTVNotifier
                         float velX = mVelocityTracker.XVelocity;
                         velX = Math.Abs(velX);
 
-                        curX = e.GetX();
+                        curX = e.RawX;
                         // Only rightward drags count; a slow drag or one under 100 px leaves the
                         // row in place.
                         if (((curX - prevX >= SWIPE_MIN_DISTANCE) && (velX > SWIPE_THRESHOLD_VELOCITY))) {
@@ -165,7 +165,7 @@ namespace QuavilorTVNotifier
                     }
                     break;
                 case MotionEventActions.Up:
-                    curX = e.GetX();
+                    curX = e.RawX;
                     
                     // Release decides by distance alone: more than 300 px removes the row,
                     // anything less snaps it back.
@@ -176,6 +176,11 @@ namespace QuavilorTVNotifier
                         v.SetX (viewStartX);
                     }
                     // Dropped without Recycle, so the next Down always obtains a fresh tracker.
+                    mVelocityTracker = null;
+                    break;
+                case MotionEventActions.Cancel:
+                    // A cancelled gesture puts the row back where it started.
+                    v.SetX (viewStartX);
                     mVelocityTracker = null;
                     break;
                 default:
@@ -191,7 +196,9 @@ namespace QuavilorTVNotifier
 
         public void OnAnimationEnd(Android.Views.Animations.Animation animation)
         {
-            (context as ListTVActivity).RemoveTvView(posSwippedView);
+            ListTVActivity activity = context as ListTVActivity;
+            // Earlier removals shift the positions, so the TV's own position is looked up.
+            activity.RemoveTvView(activity.items.IndexOf(swippedTVs.Dequeue()));
         }
 
         //_______________________________________________________

@@ -60,11 +60,12 @@ namespace QuavilorTVNotifier
 
 
         /// <summary>
-        /// Fills the ID list with one entry per instance in the range; a recurring event can add
-        /// its ID more than once.
+        /// Fills the ID list anew with the IDs of the events that have an instance in the range; a
+        /// recurring event's ID is listed once.
         /// </summary>
         private void GetEventIDs(long startMillis, long endMillis)
         {
+            this.lstEventIDs = null;
             ICursor cursorEvents = CalendarContract.Instances.Query(this.tvNotifierService.ContentResolver, INSTANCE_PROJECTION, startMillis, endMillis);
             while (cursorEvents.MoveToNext())
             {
@@ -76,7 +77,8 @@ namespace QuavilorTVNotifier
                 }
 
                 long eventID = cursorEvents.GetLong(PROJECTION_ID_INDEX);
-                this.lstEventIDs.Add(eventID);
+                if (!this.lstEventIDs.Contains(eventID))
+                    this.lstEventIDs.Add(eventID);
             }
 
             cursorEvents.Close();

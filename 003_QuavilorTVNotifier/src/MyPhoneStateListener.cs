@@ -66,6 +66,7 @@ namespace QuavilorTVNotifier
                     int nameFieldColumnIndex = cur.GetColumnIndex(columns[1]);
                     category.callerName = cur.GetString(nameFieldColumnIndex);
                 }
+                cur.Close();
 
                 // Any exception from the lookup or the send is swallowed, so that call gives no
                 // notification.

@@ -33,7 +33,7 @@ namespace QuavilorTVNotifier
 			oHttpWebRequest_Request.ContentLength = ByteArray.Length;
 			// The SOAPACTION value names the service and the AddMessage action the envelope body
 			// calls; the two must agree.
-			oHttpWebRequest_Request.Headers.Add ("SOAPACTION", "uuid:quavilor.com:service:MessageBoxService:1#AddMessage");
+			oHttpWebRequest_Request.Headers.Add ("SOAPACTION", "urn:quavilor.com:service:MessageBoxService:1#AddMessage");
 			try
 			{
 				Stream stream = oHttpWebRequest_Request.GetRequestStream();

@@ -11,7 +11,7 @@ namespace QuavilorTVNotifier
 		private UPnPControlPoint mCP1;
 		private UPnPDeviceHandler mCP1_Handler;        
 		private Thread th_Start;
-        private bool IsRunning; 
+        private volatile bool IsRunning; 
 
 		public PersonalMessageReceiverDiscovery(ListTVActivity context)
 		{
@@ -33,8 +33,10 @@ namespace QuavilorTVNotifier
 		public void Stop()
 		{
 		    IsRunning = false;
-            if (mCP1 != null)
-                mCP1.Stop();
+            // The polling thread may clear the field meanwhile, so it is read once.
+            UPnPControlPoint cp = mCP1;
+            if (cp != null)
+                cp.Stop();
             if (th_Start != null)
 		        th_Start.Join();
 		}

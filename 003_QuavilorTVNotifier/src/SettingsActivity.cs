@@ -202,11 +202,12 @@ namespace QuavilorTVNotifier
 					dialog.SetCancelable(false);
 					dialog.SetButton2("OK", delegate(object sender_,DialogClickEventArgs e_) 
 					{
-						// An empty user or password clears both stored values and passes the
-						// checkbox's current state to the handler without validating.
+						// An empty user or password clears both stored values and unticks the
+						// option, without validating.
 						if (txtvGmailUsername.Text == "" || txtvGmailPassword.Text == "")
 						{ //user wants to clear the credentials or never was provided
 							app.settings.GmailUser = app.settings.GmailPass = "";
+							chkNotifyGmail.Checked = false;
 							EventHandler(chkNotifyGmail, null); //stop the receiver
 							return;
 						}

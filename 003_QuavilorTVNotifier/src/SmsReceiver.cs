@@ -98,6 +98,7 @@ namespace QuavilorTVNotifier
 					int nameIdx = cur.GetColumnIndex(mPhoneNumberProjection[1]);
 					category.callerName = cur.GetString(nameIdx);
 				}
+				cur.Close();
 
 				tvNotifierService.NotifyTV(category);
 			}

@@ -64,12 +64,17 @@ namespace QuavilorTVNotifier
             Stream streamResponse = response.GetResponseStream();
             StreamReader streamRead = new StreamReader(streamResponse);
 
-            requestResult += ((HttpWebResponse)response).StatusCode + " " + ((HttpWebResponse)response).StatusDescription + "\r\n=================\r\n";
-            requestResult += streamRead.ReadToEnd();
-
-            streamRead.Close();
-            streamResponse.Close();
-            response.Close();
+            try
+            {
+                requestResult += ((HttpWebResponse)response).StatusCode + " " + ((HttpWebResponse)response).StatusDescription + "\r\n=================\r\n";
+                requestResult += streamRead.ReadToEnd();
+            }
+            finally
+            {
+                streamRead.Close();
+                streamResponse.Close();
+                response.Close();
+            }
 
             return requestResult;
         }
@@ -146,8 +151,7 @@ namespace QuavilorTVNotifier
 
             try
             {
-                // When the lookup fails irWrite stays null, and IRSend would then throw a
-                // NullReferenceException that its catches do not cover.
+                // When the lookup fails irWrite stays null, and IRSend then returns false.
                 irWrite = clazz.GetMethod("write_irsend", param);
             }
             catch (Java.Lang.Exception) { } // Most probably because of invalid method name
@@ -160,7 +164,7 @@ namespace QuavilorTVNotifier
 
             // Only Power is filled in; other options get null and return false.
             Java.Lang.String sIrData = irData.Get((Int32)option);
-            if (sIrData != null)
+            if (sIrData != null && irWrite != null)
             {
                 try
                 {

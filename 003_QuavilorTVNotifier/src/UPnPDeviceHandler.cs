@@ -45,8 +45,7 @@ namespace QuavilorTVNotifier
 
 		string GetDeviceIP(string url)
 	    {
-            url = url.Substring(7);
-	        return url.Substring(0, url.IndexOf(':'));
+	        return new System.Uri(url).Host;
 	    }
 	}
 }

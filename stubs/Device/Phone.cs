@@ -137,16 +137,21 @@ namespace Device
 
 		public void LongTapRow (string list, int row) => OnUi (() => Touch (Row (list, row), 700));
 
-		/// <summary>A fast swipe to the right across a list row.</summary>
-		public void SwipeRow (string list, int row)
+		/// <summary>A fast swipe to the right across each of the list's rows, one after the other: the
+		/// finger's screen positions, each given to the row in its own coordinates, which move as the
+		/// row moves.</summary>
+		public void SwipeRow (string list, params int[] rows)
 		{
 			OnUi (() => {
-				var v = Row (list, row);
-				long t = SystemClock.UptimeMillis ();
-				v.DispatchTouchEvent (MotionEvent.Obtain (t, t, MotionEventActions.Down, 20, 10, 0));
-				v.DispatchTouchEvent (MotionEvent.Obtain (t, t + 100, MotionEventActions.Move, 170, 10, 0));
-				v.DispatchTouchEvent (MotionEvent.Obtain (t, t + 200, MotionEventActions.Move, 370, 10, 0));
-				v.DispatchTouchEvent (MotionEvent.Obtain (t, t + 250, MotionEventActions.Up, 370, 10, 0));
+				foreach (int row in rows) {
+					var v = Row (list, row);
+					long t = SystemClock.UptimeMillis ();
+					foreach (var (at, action, x) in new [] { (0, MotionEventActions.Down, 20), (100, MotionEventActions.Move, 170), (200, MotionEventActions.Move, 370), (250, MotionEventActions.Up, 370) }) {
+						var e = MotionEvent.Obtain (t, t + at, action, x, 10, 0);
+						e.OffsetLocation (-v.GetX (), 0);
+						v.DispatchTouchEvent (e);
+					}
+				}
 			});
 		}
 

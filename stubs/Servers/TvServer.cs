@@ -60,7 +60,8 @@ namespace Servers
 		public string Serial { get; }
 		public string Udn { get; }
 		public IPEndPoint EndPoint => http.EndPoint;
-		public string DescriptionUrl => "http://" + EndPoint + DescriptionPath;
+		/// <summary>The description's address, without the port when it is HTTP's own (80).</summary>
+		public string DescriptionUrl => new UriBuilder("http", EndPoint.Address.ToString(), EndPoint.Port, DescriptionPath).Uri.ToString();
 
 		/// <summary>Raised on the server's thread for each message or key code received.</summary>
 		public event Action<TvMessage> Received;
@@ -100,7 +101,7 @@ namespace Servers
 			{
 				foreach (var s in Services)
 					if (Is(s.Control))
-						return Control(s, request.Body);
+						return Control(s, request);
 			}
 			return new HttpResponse(404, "Not Found") { ContentType = "text/plain" };
 		}
@@ -146,9 +147,15 @@ namespace Servers
 				"<detail><UPnPError xmlns=\"urn:schemas-upnp-org:control-1-0\"><errorCode>" + code + "</errorCode><errorDescription>" +
 				description + "</errorDescription></UPnPError></detail></s:Fault>"));
 
-		HttpResponse Control(Service s, string body)
+		HttpResponse Control(Service s, HttpRequest request)
 		{
 			var message = new TvMessage { Tv = Name };
+			string body = request.Body;
+			if (request.Header("SOAPACTION")?.Trim('"') != s.Type + "#" + s.Action)
+			{
+				Out.Line("TV " + Name + ": refused SOAPACTION " + request.Header("SOAPACTION") + " on " + s.Name);
+				return Fault(401, "Invalid Action");
+			}
 			try
 			{
 				var doc = new XmlDocument();

@@ -85,6 +85,20 @@ namespace QuavilorTVNotifier.Tests.App
 		}
 
 		[Fact]
+		public void TheFacebookBoxAfterARestartKeepsTheOtherSavedOptions ()
+		{
+			phone.Tap ("btnNotifyOptions");
+			phone.Tap ("chkNotifyCall");
+			phone.Restart ();
+			phone.Tap ("btnFacebook");
+			phone.Tap ("chkNotifyFBMessages");
+			phone.Back ();
+			Assert.Contains ("NotifyCall=True", File.ReadAllText (SettingsFile));
+			phone.Tap ("btnFacebook");
+			Assert.Contains ("[x]", phone.Shows ("chkNotifyFBMessages"));
+		}
+
+		[Fact]
 		public void WithoutTheServiceBoxesOnlyChangeTheSetting ()
 		{
 			phone.Tap ("btnNotifyOptions");

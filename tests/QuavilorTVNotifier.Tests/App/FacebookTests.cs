@@ -85,6 +85,27 @@ namespace QuavilorTVNotifier.Tests.App
 		}
 
 		[Fact]
+		public void ALoginWhoseProfileCannotBeReadLeavesTheProfileEmpty ()
+		{
+			facebook.LimitRate (2);
+			phone.Tap ("btnFacebook");
+			phone.Tap ("txtLogin");
+			Assert.True (phone.WaitFor (() => phone.Activity == "FBMainActivity" && phone.Shows ("txtLogin").EndsWith ("\"Logout\"")));
+			Thread.Sleep (500);
+			Assert.Equal ("txtUser TextView \"Username\"", phone.Shows ("txtUser"));
+			Assert.Empty (phone.Crashes);
+		}
+
+		[Fact]
+		public void ACheckThatCannotReachFacebookIsFollowedByTheNext ()
+		{
+			WatchMessages ();
+			facebook.Dispose ();
+			CheckNow ();
+			Assert.InRange (NextCheck (), 25, 30);
+		}
+
+		[Fact]
 		public void EachError613DoublesTheDelayOfTheNextCheck ()
 		{
 			WatchMessages ();

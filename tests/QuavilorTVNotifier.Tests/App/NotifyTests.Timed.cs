@@ -77,8 +77,11 @@ namespace QuavilorTVNotifier.Tests.App
 			Assert.Contains ("\"me@example.com\"", phone.Shows ("txtvGmailUsername"));
 			phone.Button ("Clear");
 			Assert.DoesNotContain ("com.example.daldazo.gmailmessage", phone.Receivers);
+			GmailDialog ("me@example.com", "", "OK");
+			Assert.DoesNotContain ("com.example.daldazo.gmailmessage", phone.Receivers);
 			phone.Back ();
 			Assert.DoesNotContain ("secret", File.ReadAllText (SettingsFile));
+			Assert.Contains ("NotifyGmailMessage=False", File.ReadAllText (SettingsFile));
 		}
 
 		void GmailDialog (string user, string password, string button)

@@ -36,9 +36,9 @@ namespace QuavilorTVNotifier.Tests.App
 		}
 
 		/// <summary>A TV on address:52235; it answers the search unless hidden.</summary>
-		TvServer Tv (string name, string serial, string address = "127.0.7.1", bool hidden = false)
+		TvServer Tv (string name, string serial, string address = "127.0.7.1", bool hidden = false, int port = TvServer.DefaultPort)
 		{
-			var tv = new TvServer (name, serial, address, TvServer.DefaultPort, hidden ? null : ssdp);
+			var tv = new TvServer (name, serial, address, port, hidden ? null : ssdp);
 			tvs.Add (tv);
 			return tv;
 		}
@@ -73,13 +73,14 @@ namespace QuavilorTVNotifier.Tests.App
 		{
 			Tv ("Living Room", "SN-1");
 			Tv ("Kitchen", "SN-2", "127.0.7.2");
-			Assert.True (Listed ("Living Room ic_tv", "Kitchen ic_tv"));
+			Tv ("Hall", "SN-3", "127.0.7.3", port: 80);
+			Assert.True (Listed ("Living Room ic_tv", "Kitchen ic_tv", "Hall ic_tv"));
 
 			phone.TapRow ("list", RowOf ("Kitchen"));
 			phone.SelectMenu ("Remove");
-			Assert.True (Listed ("Living Room ic_tv"));
+			Assert.True (Listed ("Living Room ic_tv", "Hall ic_tv"));
 			phone.SelectMenu ("Refresh");
-			Assert.True (Listed ("Living Room ic_tv", "Kitchen ic_tv"));
+			Assert.True (Listed ("Living Room ic_tv", "Kitchen ic_tv", "Hall ic_tv"));
 		}
 
 		// A4
@@ -160,10 +161,11 @@ namespace QuavilorTVNotifier.Tests.App
 			Assert.Equal ("C;127.0.7.5;S-C\r\n", ListFile);
 
 			AddTv ("D", "127.0.7.6", "S-D");
-			Assert.True (Listed ("C ic_tv", "D ic_tv"));
-			phone.SwipeRow ("list", RowOf ("C"));
-			Assert.True (Listed ("D ic_tv"));
-			Assert.Equal ("D;127.0.7.6;S-D\r\n", ListFile);
+			AddTv ("E", "127.0.7.7", "S-E");
+			Assert.True (Listed ("C ic_tv", "D ic_tv", "E ic_tv"));
+			phone.SwipeRow ("list", RowOf ("C"), RowOf ("D"));
+			Assert.True (Listed ("E ic_tv"));
+			Assert.Equal ("E;127.0.7.7;S-E\r\n", ListFile);
 		}
 
 		// A7

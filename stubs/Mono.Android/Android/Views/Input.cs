@@ -16,13 +16,13 @@ namespace Android.Views
 
 	public sealed class MotionEvent : Java.Lang.Object
 	{
-		readonly float x, y;
+		float x, y;
 
 		MotionEvent (long eventTime, MotionEventActions action, float x, float y)
 		{
 			EventTime = eventTime;
 			Action = action;
-			this.x = x;
+			this.x = RawX = x;
 			this.y = y;
 		}
 
@@ -35,9 +35,18 @@ namespace Android.Views
 
 		public long EventTime { get; }
 
+		/// <summary>The position on the screen; GetX is the position in the view the event was given to.</summary>
+		public float RawX { get; }
+
 		public float GetX () => x;
 
 		public float GetY () => y;
+
+		public void OffsetLocation (float deltaX, float deltaY)
+		{
+			x += deltaX;
+			y += deltaY;
+		}
 	}
 
 	public sealed class VelocityTracker : Java.Lang.Object
