@@ -83,7 +83,7 @@ namespace Velrevan.ILib {
 		static IntPtr id_compare_Lvelrevan_ILib_SmartTimerObject_Lvelrevan_ILib_SmartTimerObject_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='velrevan.ILib']/class[@name='SmartTimerComparator']/method[@name='compare' and count(parameter)=2 and parameter[1][@type='velrevan.ILib.SmartTimerObject'] and parameter[2][@type='velrevan.ILib.SmartTimerObject']]"
 		[Register ("compare", "(Lvelrevan/ILib/SmartTimerObject;Lvelrevan/ILib/SmartTimerObject;)I", "GetCompare_Lvelrevan_ILib_SmartTimerObject_Lvelrevan_ILib_SmartTimerObject_Handler")]
-		public unsafe int Compare (global::Java.Lang.Object object1, global::Java.Lang.Object object2)
+		public virtual unsafe int Compare (global::Java.Lang.Object object1, global::Java.Lang.Object object2)
 		{
 			// The "as" casts give null for any object that is not a SmartTimerObject, and null is
 			// what gets passed to the Java compare.

@@ -18,7 +18,7 @@ namespace Velrevan.ILib {
 		}
 
 		/// <summary>
-		/// These two properties decide when handleRequest dispatches virtually and when it
+		/// These two properties decide when Handle dispatches virtually and when it
 		/// dispatches non-virtually.
 		/// </summary>
 		protected override IntPtr ThresholdClass {
@@ -40,7 +40,7 @@ namespace Velrevan.ILib {
 		{
 			// A wrapper that is already bound to a Java object needs no new Java instance. The
 			// constructor arguments are ignored in that case.
-			if (Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			// The Java string is made before the branch because both paths pass it to a Java
@@ -96,13 +96,13 @@ namespace Velrevan.ILib {
 			global::Org.Apache.Http.IHttpRequest p0 = global::Java.Lang.Object.GetObject<global::Org.Apache.Http.IHttpRequest> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Org.Apache.Http.IHttpResponse p1 = global::Java.Lang.Object.GetObject<global::Org.Apache.Http.IHttpResponse> (native_p1, JniHandleOwnership.DoNotTransfer);
 			global::Org.Apache.Http.Protocol.IHttpContext p2 = global::Java.Lang.Object.GetObject<global::Org.Apache.Http.Protocol.IHttpContext> (native_p2, JniHandleOwnership.DoNotTransfer);
-			__this.handleRequest (p0, p1, p2);
+			__this.Handle (p0, p1, p2);
 		}
 		#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='velrevan.ILib']/class[@name='FakeAsyncHttpServerPageHandler']/method[@name='handle' and count(parameter)=3 and parameter[1][@type='org.apache.http.HttpRequest'] and parameter[2][@type='org.apache.http.HttpResponse'] and parameter[3][@type='org.apache.http.protocol.HttpContext']]"
-		[Register ("handleRequest", "(Lorg/apache/http/HttpRequest;Lorg/apache/http/HttpResponse;Lorg/apache/http/protocol/HttpContext;)V", "GetHandle_Lorg_apache_http_HttpRequest_Lorg_apache_http_HttpResponse_Lorg_apache_http_protocol_HttpContext_Handler")]
-		public unsafe void handleRequest (global::Org.Apache.Http.IHttpRequest p0, global::Org.Apache.Http.IHttpResponse p1, global::Org.Apache.Http.Protocol.IHttpContext p2)
+		[Register ("handle", "(Lorg/apache/http/HttpRequest;Lorg/apache/http/HttpResponse;Lorg/apache/http/protocol/HttpContext;)V", "GetHandle_Lorg_apache_http_HttpRequest_Lorg_apache_http_HttpResponse_Lorg_apache_http_protocol_HttpContext_Handler")]
+		public virtual unsafe void Handle (global::Org.Apache.Http.IHttpRequest p0, global::Org.Apache.Http.IHttpResponse p1, global::Org.Apache.Http.Protocol.IHttpContext p2)
 		{
 			// The method ID is resolved once, against the Java class and the three-argument
 			// signature, then cached.
@@ -111,9 +111,9 @@ namespace Velrevan.ILib {
 			// Virtual dispatch is used for the exact type and non-virtual dispatch for managed
 			// subclasses, matching the other bound methods.
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_handle_Lorg_apache_http_HttpRequest_Lorg_apache_http_HttpResponse_Lorg_apache_http_protocol_HttpContext_, new JValue (p0), new JValue (p1), new JValue (p2));
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_handle_Lorg_apache_http_HttpRequest_Lorg_apache_http_HttpResponse_Lorg_apache_http_protocol_HttpContext_, new JValue (p0), new JValue (p1), new JValue (p2));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, id_handle_Lorg_apache_http_HttpRequest_Lorg_apache_http_HttpResponse_Lorg_apache_http_protocol_HttpContext_, new JValue (p0), new JValue (p1), new JValue (p2));
+				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, id_handle_Lorg_apache_http_HttpRequest_Lorg_apache_http_HttpResponse_Lorg_apache_http_protocol_HttpContext_, new JValue (p0), new JValue (p1), new JValue (p2));
 		}
 
 	}

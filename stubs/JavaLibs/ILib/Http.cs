@@ -166,7 +166,7 @@ namespace velrevan.ILib
 				var response = new BasicHttpResponse (new BasicStatusLine (404, "Not Found"));
 				var context = new BasicHttpContext ();
 				context.SetAttribute ("http.connection", connection);
-				page?.handleRequest (Http.ToRequest (m), response, context);
+				page?.handle (Http.ToRequest (m), response, context);
 				var answer = Http.ToMessage (response);
 				answer.AddTag ("Connection", "close");
 				Http.Write (stream, answer);
@@ -215,7 +215,7 @@ namespace velrevan.ILib
 		/// <summary>Hands the request to the handler as HTTPMessages (the answer starts as 200 OK) and
 		/// fills the response from its answer. The request's addresses are those of the context's
 		/// connection ("http.connection"), when it has one.</summary>
-		public void handleRequest (IHttpRequest request, IHttpResponse response, IHttpContext context)
+		public void handle (IHttpRequest request, IHttpResponse response, IHttpContext context)
 		{
 			var answer = new HTTPMessage { StatusCode = 200, StatusData = "OK" };
 			var m = Http.ToMessage (request);
@@ -236,9 +236,6 @@ namespace velrevan.ILib
 			}
 			response.Entity = new ByteArrayEntity (answer.GetBodyBuffer ());
 		}
-
-		/// <summary>The same, as org.apache.http's HttpRequestHandler names it.</summary>
-		public void handle (IHttpRequest request, IHttpResponse response, IHttpContext context) => handleRequest (request, response, context);
 	}
 
 	/// <summary>Reading and writing messages, and turning HTTPMessages into org.apache.http ones and back.</summary>

@@ -38,7 +38,8 @@ namespace Org.Apache.Http.Protocol
 	[Register ("org/apache/http/protocol/HttpRequestHandler", "", "")]
 	public interface IHttpRequestHandler : IJavaObject
 	{
-		void handleRequest (IHttpRequest request, IHttpResponse response, IHttpContext context);
+		[Register ("handle", "(Lorg/apache/http/HttpRequest;Lorg/apache/http/HttpResponse;Lorg/apache/http/protocol/HttpContext;)V", "")]
+		void Handle (IHttpRequest request, IHttpResponse response, IHttpContext context);
 	}
 }
 

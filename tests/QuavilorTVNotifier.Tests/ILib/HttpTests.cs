@@ -100,7 +100,7 @@ namespace QuavilorTVNotifier.Tests.ILib
 			Assert.Equal (404, (int) http.GetAsync ($"http://127.0.0.1:{port}/other").Result.StatusCode);
 
 			var direct = new BasicHttpResponse (new BasicStatusLine (500, "unset"));
-			new FakeAsyncHttpServerPageHandler ("/dev/", new Page ()).handleRequest (new BasicHttpRequest ("GET", "/dev/x"), direct, null);
+			new FakeAsyncHttpServerPageHandler ("/dev/", new Page ()).Handle (new BasicHttpRequest ("GET", "/dev/x"), direct, null);
 			Assert.Equal ("200 GET /dev/x ", direct.StatusLine.StatusCode + " " + Encoding.ASCII.GetString (FakeAsyncHttpClient.GetBufferFromResponse (direct)));
 
 			server.UnRegisterVirtualDirectory ("/dev/");
