@@ -59,11 +59,17 @@ namespace QuavilorTVNotifier
 			Output += ((HttpWebResponse)oHttpWebResponse_Response).StatusCode + " " + ((HttpWebResponse)oHttpWebResponse_Response).StatusDescription + "\r\n=================\r\n";
 			Stream input = oHttpWebResponse_Response.GetResponseStream();
 			StreamReader sr = new StreamReader(input);
-			Output += sr.ReadToEnd();
-			sr.Close();
-			input.Close();
-			
-			oHttpWebResponse_Response.Close();
+			try
+			{
+				Output += sr.ReadToEnd();
+			}
+			finally
+			{
+				sr.Close();
+				input.Close();
+				
+				oHttpWebResponse_Response.Close();
+			}
 
 			return Output;
 		}

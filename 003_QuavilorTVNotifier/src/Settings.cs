@@ -58,18 +58,24 @@ namespace QuavilorTVNotifier
 				f.CreateNewFile ();
 			}
 			FileOutputStream fout = new FileOutputStream (path, true);
-			fout.Write (Encoding.UTF8.GetBytes ("NotifyCall=" + NotifyCall + "\r\n"));
-			fout.Write (Encoding.UTF8.GetBytes ("NotifySMS=" + NotifySMS + "\r\n"));
-			fout.Write (Encoding.UTF8.GetBytes ("NotifyReminder=" + NotifyReminder + "\r\n"));
-			fout.Write (Encoding.UTF8.GetBytes ("NotifyFBMessage=" + NotifyFBMessage + "\r\n"));
-			if (GmailUser != null && GmailPass != null) 
+			try
 			{
-				fout.Write (Encoding.UTF8.GetBytes ("GmailUser=" + GmailUser + "\r\n"));
-				fout.Write (Encoding.UTF8.GetBytes ("GmailPass=" + GmailPass + "\r\n"));
-				fout.Write (Encoding.UTF8.GetBytes ("NotifyGmailMessage=" + NotifyGmailMessage + "\r\n"));
+				fout.Write (Encoding.UTF8.GetBytes ("NotifyCall=" + NotifyCall + "\r\n"));
+				fout.Write (Encoding.UTF8.GetBytes ("NotifySMS=" + NotifySMS + "\r\n"));
+				fout.Write (Encoding.UTF8.GetBytes ("NotifyReminder=" + NotifyReminder + "\r\n"));
+				fout.Write (Encoding.UTF8.GetBytes ("NotifyFBMessage=" + NotifyFBMessage + "\r\n"));
+				if (GmailUser != null && GmailPass != null) 
+				{
+					fout.Write (Encoding.UTF8.GetBytes ("GmailUser=" + GmailUser + "\r\n"));
+					fout.Write (Encoding.UTF8.GetBytes ("GmailPass=" + GmailPass + "\r\n"));
+					fout.Write (Encoding.UTF8.GetBytes ("NotifyGmailMessage=" + NotifyGmailMessage + "\r\n"));
+				}
+				fout.Write (Encoding.UTF8.GetBytes ("NotifyBatteryLevel=" + NotifyBatteryLevel + "\r\n"));
 			}
-			fout.Write (Encoding.UTF8.GetBytes ("NotifyBatteryLevel=" + NotifyBatteryLevel + "\r\n"));
-			fout.Close ();
+			finally
+			{
+				fout.Close ();
+			}
 		}
 
 		public void Open(Context context)
