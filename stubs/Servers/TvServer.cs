@@ -150,7 +150,6 @@ namespace Servers
 		HttpResponse Control(Service s, HttpRequest request)
 		{
 			var message = new TvMessage { Tv = Name };
-			string body = request.Body;
 			if (request.Header("SOAPACTION")?.Trim('"') != s.Type + "#" + s.Action)
 			{
 				Out.Line("TV " + Name + ": refused SOAPACTION " + request.Header("SOAPACTION") + " on " + s.Name);
@@ -159,7 +158,7 @@ namespace Servers
 			try
 			{
 				var doc = new XmlDocument();
-				doc.LoadXml(body);
+				doc.LoadXml(request.Body);
 				var call = doc.DocumentElement?.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.LocalName == "Body")
 					?.ChildNodes.OfType<XmlElement>().FirstOrDefault();
 				if (call == null || call.LocalName != s.Action || call.NamespaceURI != s.Type)
