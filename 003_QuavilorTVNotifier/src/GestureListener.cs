@@ -51,7 +51,7 @@ namespace QuavilorTVNotifier
 
 		public bool OnItemLongClick (AdapterView parent, View view, int position, long id)
 		{
-			Television tv = (Television)items [position];
+			Television tv = items [position];
 			Android.App.AlertDialog dialog = new Android.App.AlertDialog.Builder (context).Create ();
 			dialog.SetTitle ("TV Info");
 			dialog.SetIcon (Resource.Drawable.search2);

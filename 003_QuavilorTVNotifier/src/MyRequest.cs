@@ -48,7 +48,7 @@ namespace QuavilorTVNotifier
 			WebResponse oHttpWebResponse_Response = null;
 			try
 			{
-				oHttpWebResponse_Response = (HttpWebResponse)oHttpWebRequest_Request.GetResponse();
+				oHttpWebResponse_Response = oHttpWebRequest_Request.GetResponse();
 			}
 			catch (Exception ex)
 			{
@@ -159,7 +159,7 @@ namespace QuavilorTVNotifier
 				HttpWebRequest oHttpWebRequest_Request = (HttpWebRequest)WebRequest.Create(strURI);
 				oHttpWebRequest_Request.Method = "GET";
 				oHttpWebRequest_Request.Host = ip;
-				oHttpWebResponse_Response = (HttpWebResponse)oHttpWebRequest_Request.GetResponse();
+				oHttpWebResponse_Response = oHttpWebRequest_Request.GetResponse();
 			}
 			catch
 			{

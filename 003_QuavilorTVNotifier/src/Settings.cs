@@ -101,9 +101,9 @@ namespace QuavilorTVNotifier
 					else if(parse[0] == "NotifyFBMessage")
 						this.NotifyFBMessage = Convert.ToBoolean(parse[1]);
 					else if(parse[0] == "GmailUser")
-						this.GmailUser = Convert.ToString(parse[1]);
+						this.GmailUser = parse[1];
 					else if(parse[0] == "GmailPass")
-						this.GmailPass = Convert.ToString(parse[1]);
+						this.GmailPass = parse[1];
 					else if(parse[0] == "NotifyGmailMessage")
 						this.NotifyGmailMessage = Convert.ToBoolean(parse[1]);
 					else if(parse[0] == "NotifyBatteryLevel")

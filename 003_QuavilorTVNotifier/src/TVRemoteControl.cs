@@ -114,8 +114,7 @@ namespace QuavilorTVNotifier
         {
             // keyCode and keyDesc are put into the XML without escaping, so they must not contain
             // markup characters.
-            string data = "<?xml version=\"1.0\" encoding=\"utf-8\"?><s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\" s:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><s:Body><u:SendKeyCode xmlns:u=\"urn:quavilor.com:service:TestRCRService:1\"><KeyCode>" + keyCode + "</KeyCode><KeyDescription>" + keyDesc + "</KeyDescription></u:SendKeyCode></s:Body></s:Envelope>";
-            return data;
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\" s:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><s:Body><u:SendKeyCode xmlns:u=\"urn:quavilor.com:service:TestRCRService:1\"><KeyCode>" + keyCode + "</KeyCode><KeyDescription>" + keyDesc + "</KeyDescription></u:SendKeyCode></s:Body></s:Envelope>";
         }
 
 
