@@ -37,7 +37,7 @@ namespace QuavilorTVNotifier
                 this.thSetAlarm.Join();
             }
             stop = false;
-            this.thSetAlarm = new Thread(new ThreadStart(NotfiyTV));
+            this.thSetAlarm = new Thread(new ThreadStart(NotifyTV));
             this.thSetAlarm.Start();
        }
 
@@ -91,7 +91,7 @@ namespace QuavilorTVNotifier
             return result;
         }
 
-        private void NotfiyTV()
+        private void NotifyTV()
         {
             if (stop) { return; }
 

@@ -56,20 +56,20 @@ namespace QuavilorTVNotifier
 
 			// Setup Events Listener
 			txtLogin.Click += (object sender, EventArgs e) => {
-				Intent ii = new Intent(this, typeof(FBWebViewAuthActivity));
-				ii.PutExtra("AppId",this.AppId);
-				ii.PutExtra("ExtendedPermissions",this.ExtendedPermissions);
+				Intent intent = new Intent(this, typeof(FBWebViewAuthActivity));
+				intent.PutExtra("AppId",this.AppId);
+				intent.PutExtra("ExtendedPermissions",this.ExtendedPermissions);
 				// LoggedIn is sent as the string "true" or "false", not as a bool.
 				if(app.myFacebook==null)
-					ii.PutExtra("LoggedIn","false");
+					intent.PutExtra("LoggedIn","false");
 				else
 				{
-					ii.PutExtra("AccessToken",app.myFacebook.AccessToken);
-					ii.PutExtra("LoggedIn","true");
+					intent.PutExtra("AccessToken",app.myFacebook.AccessToken);
+					intent.PutExtra("LoggedIn","true");
 				}
 				
 				// Request code 0. The login result comes back through OnActivityResult.
-				StartActivityForResult(ii, 0);
+				StartActivityForResult(intent, 0);
 			};
 
 			txtPostToWall.Click += HandlePostToWall;
@@ -77,7 +77,7 @@ namespace QuavilorTVNotifier
 			btnFbGraphApiSample.Click += HandleGraphApiSample;
 			btnFBQuerySample.Click += HandleFqlSample;
 
-			chkNotifyFBMessages.Click += EventHandler;
+			chkNotifyFBMessages.Click += NotifyOptionClicked;
 
 
 		}
@@ -265,7 +265,7 @@ namespace QuavilorTVNotifier
 		/// for e. With no binder, only the setting is recorded, and the receivers are applied once
 		/// OnActivityBound runs.
 		/// </summary>
-		private void EventHandler(Object sender, EventArgs e)
+		private void NotifyOptionClicked(Object sender, EventArgs e)
 		{
 			var view = sender as CheckBox;
 
@@ -361,12 +361,12 @@ namespace QuavilorTVNotifier
 			alert.SetMessage (message);
 			alert.SetPositiveButton ("OK", (sender, e) => {
 				if (callback != null)
-					callback ((Result)Android.App.Result.Ok);
+					callback (Result.Ok);
 			});
 			if (CancelButton) {
 				alert.SetNegativeButton ("Cancel", (sender, e) => {
 					if (callback != null)
-						callback ((Result)Android.App.Result.Canceled);
+						callback (Result.Canceled);
 				});
 			}
 			
@@ -374,7 +374,7 @@ namespace QuavilorTVNotifier
 		}
 
 		/// <summary>
-		/// Order matters. Clearing myFacebook and unchecking the box before calling EventHandler
+		/// Order matters. Clearing myFacebook and unchecking the box before calling NotifyOptionClicked
 		/// makes the service stop its receivers and records NotifyFBMessage as false before the
 		/// save.
 		/// </summary>
@@ -382,7 +382,7 @@ namespace QuavilorTVNotifier
 		{
 			app.myFacebook = null;
 			chkNotifyFBMessages.Checked=false;
-			EventHandler(chkNotifyFBMessages, null);
+			NotifyOptionClicked(chkNotifyFBMessages, null);
 			if (app.settings != null) {
 				app.settings.Save (this);
 			}
@@ -425,7 +425,7 @@ namespace QuavilorTVNotifier
 		/// </summary>
 		public void OnActivityBound()
 		{
-			EventHandler(chkNotifyFBMessages, null);
+			NotifyOptionClicked(chkNotifyFBMessages, null);
 		}
 		#endregion
 

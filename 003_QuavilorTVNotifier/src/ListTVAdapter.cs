@@ -28,7 +28,7 @@ namespace QuavilorTVNotifier
 
         private Television[] items;
         private Activity context;
-        private System.Collections.Generic.Queue<Television> swippedTVs = new System.Collections.Generic.Queue<Television>();
+        private System.Collections.Generic.Queue<Television> swipedTVs = new System.Collections.Generic.Queue<Television>();
         private float screenRightEdge;
         private GestureDetector gestureDetector;
         private float prevX;
@@ -36,7 +36,7 @@ namespace QuavilorTVNotifier
         private float viewStartX;
         private float curX;
         private VelocityTracker mVelocityTracker;
-        private bool swipped;
+        private bool swiped;
         
         public ListTVAdapter(Activity context, Television[] items) : base(context, Resource.Layout.list_tv_layout, items)
         {
@@ -110,7 +110,7 @@ namespace QuavilorTVNotifier
 
             // The TV is saved before starting, because the view may be rebound before the
             // animation ends; animations end in the order they start.
-            swippedTVs.Enqueue(items[((ViewHolder)v.Tag).position]);
+            swipedTVs.Enqueue(items[((ViewHolder)v.Tag).position]);
 			v.StartAnimation(animSwipe);
         }
 
@@ -124,7 +124,7 @@ namespace QuavilorTVNotifier
             switch (e.Action)
             {
                 case MotionEventActions.Down:
-                    swipped = false;
+                    swiped = false;
                     prevX = e.RawX;
                     viewStartX = v.GetX();
                     // dx is the finger's offset inside the row, so SetX(curX - dx) keeps the same
@@ -157,9 +157,9 @@ namespace QuavilorTVNotifier
                         // Only rightward drags count; a slow drag or one under 100 px leaves the
                         // row in place.
                         if (((curX - prevX >= SWIPE_MIN_DISTANCE) && (velX > SWIPE_THRESHOLD_VELOCITY))) {
-                            // Once set, swipped suppresses the click and long press raised by this
+                            // Once set, swiped suppresses the click and long press raised by this
                             // same gesture.
-                            swipped = true;
+                            swiped = true;
                             v.SetX (curX - dx);
                         }
                     }
@@ -170,7 +170,7 @@ namespace QuavilorTVNotifier
                     // Release decides by distance alone: more than 300 px removes the row,
                     // anything less snaps it back.
                     if (curX - prevX > SWIPE_MAX_DISTANCE) {
-                        swipped = true;
+                        swiped = true;
                         AnimateSwipe (v);
                     } else {
                         v.SetX (viewStartX);
@@ -198,7 +198,7 @@ namespace QuavilorTVNotifier
         {
             ListTVActivity activity = context as ListTVActivity;
             // Earlier removals shift the positions, so the TV's own position is looked up.
-            activity.RemoveTvView(activity.items.IndexOf(swippedTVs.Dequeue()));
+            activity.RemoveTvView(activity.items.IndexOf(swipedTVs.Dequeue()));
         }
 
         //_______________________________________________________
@@ -221,7 +221,7 @@ namespace QuavilorTVNotifier
         {
             
             // A swipe gesture also ends in a click; this keeps it from selecting the row.
-            if (swipped)
+            if (swiped)
             {
                 return;
             }
@@ -233,7 +233,7 @@ namespace QuavilorTVNotifier
 
         public bool OnLongClick(View v)
         {
-            if (swipped)
+            if (swiped)
             {
                 // Returning false lets the gesture continue as a normal event.
                 return false;

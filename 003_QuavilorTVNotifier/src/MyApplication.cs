@@ -71,14 +71,14 @@ namespace QuavilorTVNotifier
                 return;
             }
 
-            Intent uPnPIntent = new Intent(activity, typeof(global::DaldaZo.TVNotifierService));
+            Intent serviceIntent = new Intent(activity, typeof(global::DaldaZo.TVNotifierService));
 
             IMyActivity myActivity = activity as IMyActivity;
             // The activity may not implement IMyActivity, in which case null is passed on.
             tvNotifierServiceConnection = new TVNotifierServiceConnection(myActivity, null);
             // Flags of zero leave out AutoCreate, so this binding never starts the service itself;
             // hence the running check above.
-            BindService(uPnPIntent, tvNotifierServiceConnection, default(Bind));
+            BindService(serviceIntent, tvNotifierServiceConnection, default(Bind));
         }
 
         public void UnBindToService(ref bool isBound, TVNotifierServiceConnection tvNotifierServiceConnection)

@@ -125,10 +125,10 @@ namespace QuavilorTVNotifier
                     {
                         // This is a recurring event
                         SimpleDateFormat dateFormat = new Java.Text.SimpleDateFormat("HH:mm:ss");
-                        string intTime = dateFormat.Format(MyCalendar.GetDateTime(calEvt.StartMS).Time);
+                        string strTime = dateFormat.Format(MyCalendar.GetDateTime(calEvt.StartMS).Time);
                         // The limit of 3 keeps hours, minutes and seconds as separate parts of the
                         // "HH:mm:ss" string.
-                        string[] asTime = intTime.Split(new char[] {':'}, 3);
+                        string[] asTime = strTime.Split(new char[] {':'}, 3);
 
                         DateTime currDateTime = DateTime.Now;
                         Java.Util.Calendar calBeginTime = Java.Util.Calendar.GetInstance(Java.Util.TimeZone.Default);

@@ -8,15 +8,15 @@ namespace QuavilorTVNotifier
 	/// </summary>
 	internal class PersonalMessageReceiverDiscovery
 	{
-		private UPnPControlPoint mCP1;
-		private UPnPDeviceHandler mCP1_Handler;        
+		private UPnPControlPoint mControlPoint;
+		private UPnPDeviceHandler mDeviceHandler;        
 		private Thread th_Start;
         private volatile bool IsRunning; 
 
 		public PersonalMessageReceiverDiscovery(ListTVActivity context)
 		{
             IsRunning = false;
-            mCP1_Handler = new UPnPDeviceHandler(context);
+            mDeviceHandler = new UPnPDeviceHandler(context);
 		}
         
 		public void Start()
@@ -34,7 +34,7 @@ namespace QuavilorTVNotifier
 		{
 		    IsRunning = false;
             // The polling thread may clear the field meanwhile, so it is read once.
-            UPnPControlPoint cp = mCP1;
+            UPnPControlPoint cp = mControlPoint;
             if (cp != null)
                 cp.Stop();
             if (th_Start != null)
@@ -45,15 +45,15 @@ namespace QuavilorTVNotifier
 
 		void StartHelper()
 		{
-			mCP1 = new UPnPControlPoint(Television.DeviceType , mCP1_Handler);
+			mControlPoint = new UPnPControlPoint(Television.DeviceType , mDeviceHandler);
 		    while (IsRunning)
 		    {
 		        // Waits two seconds between refreshes, so discovery results arrive in batches.
 		        Thread.Sleep(2000);
-		        mCP1.Refresh();
+		        mControlPoint.Refresh();
 		    }
-			mCP1.Stop();
-            mCP1 = null;
+			mControlPoint.Stop();
+            mControlPoint = null;
 		}
      
 		#endregion

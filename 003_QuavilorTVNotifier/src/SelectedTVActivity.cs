@@ -109,8 +109,7 @@ namespace QuavilorTVNotifier
         public override bool OnOptionsItemSelected(Xamarin.ActionbarSherlockBinding.Views.IMenuItem item)
         {
             int itemId = item.ItemId;
-            // 16908332 is the value of Android.Resource.Id.Home, the action bar home button.
-            if (itemId == 16908332)
+            if (itemId == Android.Resource.Id.Home)
             {
                 if (mDrawerLayout.IsDrawerOpen(lstTVs))
                 {

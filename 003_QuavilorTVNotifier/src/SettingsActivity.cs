@@ -90,14 +90,14 @@ namespace QuavilorTVNotifier
 			chkNotifyBatteryLevel = FindViewById<CheckBox>(Resource.Id.chkNotifyBatteryLevel);
 
 			// All four checkboxes share one handler, which tells them apart by view id.
-			chkNotifyCall.Click += new EventHandler(EventHandler);
-			chkNotifySMS.Click += new EventHandler(EventHandler);
-			chkNotifyReminder.Click += new EventHandler(EventHandler);
-			chkNotifyBatteryLevel.Click += new EventHandler(EventHandler);
+			chkNotifyCall.Click += new EventHandler(NotifyOptionClicked);
+			chkNotifySMS.Click += new EventHandler(NotifyOptionClicked);
+			chkNotifyReminder.Click += new EventHandler(NotifyOptionClicked);
+			chkNotifyBatteryLevel.Click += new EventHandler(NotifyOptionClicked);
 
 			// The reminder option is hidden below API level 14; its saved value is still loaded
 			// and applied in OnResume.
-			if ((int)Build.VERSION.SdkInt < 14)
+			if (Build.VERSION.SdkInt < BuildVersionCodes.IceCreamSandwich)
 			{
 				//Calendar is supported >= ICS only
 				chkNotifyReminder.Visibility = ViewStates.Gone;
@@ -122,10 +122,10 @@ namespace QuavilorTVNotifier
 				delegate(object sender, EventArgs e) 
 				{
 					string strVersion = PackageManager.GetPackageInfo(PackageName, 0).VersionName;
-					int iDevYear = 2013, iDate = DateTime.Now.Year;
+					int iDevYear = 2013, iCurrYear = DateTime.Now.Year;
 					string str = iDevYear.ToString();
-					if (iDevYear < iDate)
-						str += "-" + iDate;
+					if (iDevYear < iCurrYear)
+						str += "-" + iCurrYear;
 					// The extra developer-mode line is chosen by the string resource's text,
 					// compared exactly with "true".
 					string sMessage = (GetString(Resource.String.conf_devmode_enabled) == "true")
@@ -182,7 +182,7 @@ namespace QuavilorTVNotifier
 			TextView txtvGmail = FindViewById<TextView>(Resource.Id.txtvGmail);
 			txtvGmail.Click += new EventHandler
 			(
-				delegate(object sersor, EventArgs e) 
+				delegate(object sender, EventArgs e) 
 				{
 					LayoutInflater layoutInflater = LayoutInflater.From(this);
 					View vw = layoutInflater.Inflate(Resource.Layout.gmail_config, null);
@@ -208,7 +208,7 @@ namespace QuavilorTVNotifier
 						{ //user wants to clear the credentials or never was provided
 							app.settings.GmailUser = app.settings.GmailPass = "";
 							chkNotifyGmail.Checked = false;
-							EventHandler(chkNotifyGmail, null); //stop the receiver
+							NotifyOptionClicked(chkNotifyGmail, null); //stop the receiver
 							return;
 						}
 
@@ -225,7 +225,7 @@ namespace QuavilorTVNotifier
 						app.settings.GmailPass = txtvGmailPassword.Text;
 						// Runs after gRequest is assigned, because the handler passes that field
 						// to the service.
-						EventHandler(chkNotifyGmail, null); //start gmail receiver						
+						NotifyOptionClicked(chkNotifyGmail, null); //start gmail receiver						
 						dialog.Dismiss();		
 					});
 					dialog.SetButton("Cancel", delegate(object sender_, DialogClickEventArgs evt) 
@@ -239,7 +239,7 @@ namespace QuavilorTVNotifier
 						txtvGmailUsername.Text = txtvGmailPassword.Text = "";
 						app.settings.GmailUser = app.settings.GmailPass = "";
 						chkNotifyGmail.Checked = false;
-						EventHandler(chkNotifyGmail, null); //stop the receiver						
+						NotifyOptionClicked(chkNotifyGmail, null); //stop the receiver						
 					});
 					dialog.Show();
 				}
@@ -265,16 +265,16 @@ namespace QuavilorTVNotifier
 			chkNotifyCall.Checked = app.settings.NotifyCall;
 			// Calling the handler directly applies the loaded state as if the user had clicked the
 			// box.
-			this.EventHandler(chkNotifyCall, null);
+			this.NotifyOptionClicked(chkNotifyCall, null);
 
 			chkNotifySMS.Checked = app.settings.NotifySMS;
-			this.EventHandler(chkNotifySMS, null);
+			this.NotifyOptionClicked(chkNotifySMS, null);
 
 			chkNotifyReminder.Checked = app.settings.NotifyReminder;
-			this.EventHandler(chkNotifyReminder, null);
+			this.NotifyOptionClicked(chkNotifyReminder, null);
 
 			chkNotifyBatteryLevel.Checked = app.settings.NotifyBatteryLevel;
-			this.EventHandler(chkNotifyBatteryLevel, null);
+			this.NotifyOptionClicked(chkNotifyBatteryLevel, null);
 
 			ImageView imgv3rdPartyApps = (ImageView)FindViewById(Resource.Id.imgv3rdParty);
 			if (app.settings.NotifyGmailMessage)
@@ -297,7 +297,7 @@ namespace QuavilorTVNotifier
 		/// Shared click handler. Sender must be one of the option checkboxes, and each branch
 		/// starts or stops its receiver, then stores the state.
 		/// </summary>
-		private void EventHandler(object sender, EventArgs e)
+		private void NotifyOptionClicked(object sender, EventArgs e)
 		{
 			CheckBox chk = sender as CheckBox;
 			if (chk.Id == Resource.Id.chkNotifyCall)

@@ -53,7 +53,7 @@ namespace QuavilorTVNotifier
 		/// Exposed to Java as the static CREATOR field that Android looks for on Parcelable types.
 		/// </summary>
 		[Java.Interop.ExportField("CREATOR")]
-		public static MyCreator InititalizeCreator()
+		public static MyCreator InitializeCreator()
 		{
 			return new MyCreator();
 		}

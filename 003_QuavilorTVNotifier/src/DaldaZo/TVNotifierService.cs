@@ -22,12 +22,12 @@ namespace DaldaZo
 	{
 		#region Members
 
-		private ServiceReceiver	   sr;  //Call Receiver
-		private SmsReceiver 	  smr;  //SMS Receiver
-		private CalendarReceiver   cr;  //Calendar Receiver
-		private FacebookReceiver   fr;  //Facebook Receiver
-		private GmailReceiver      gr;  //GMail Receiver
-		private BatteryReceiver    br;  //Battery Receiver
+		private ServiceReceiver callReceiver;
+		private SmsReceiver smsReceiver;
+		private CalendarReceiver calendarReceiver;
+		private FacebookReceiver facebookReceiver;
+		private GmailReceiver gmailReceiver;
+		private BatteryReceiver batteryReceiver;
 
 		private Television[] arrTVs;
 		public static string serviceName = "daldazo.TVNotifierService";
@@ -87,10 +87,10 @@ namespace DaldaZo
 		{
 			// Each start method returns false without replacing anything if its receiver already
 			// exists, so starting twice keeps one receiver.
-			if (sr != null)
+			if (callReceiver != null)
 				return false;
-			sr = new ServiceReceiver(this);
-			return sr.Start();
+			callReceiver = new ServiceReceiver(this);
+			return callReceiver.Start();
 		}
 
 		/// <summary>
@@ -99,12 +99,12 @@ namespace DaldaZo
 		private bool StopListenCalls()
 		{
 			bool b = false;
-			if (sr != null)
+			if (callReceiver != null)
 			{
-				b = sr.Stop();
+				b = callReceiver.Stop();
 				// Each stop method clears its field even when Stop returns false, so a later start
 				// creates a new receiver.
-				sr = null;
+				callReceiver = null;
 			}
 			return b;
 		}
@@ -114,10 +114,10 @@ namespace DaldaZo
 		/// </summary>
 		private bool StartListenSMS()
 		{
-			if (smr != null)
+			if (smsReceiver != null)
 				return false;
-			smr = new SmsReceiver(this);
-			return smr.Start();
+			smsReceiver = new SmsReceiver(this);
+			return smsReceiver.Start();
 		}
 
 		/// <summary>
@@ -126,10 +126,10 @@ namespace DaldaZo
 		private bool StopListenSMS()
 		{
 			bool b = false;
-			if (smr != null)
+			if (smsReceiver != null)
 			{
-				b = smr.Stop();
-				smr = null;
+				b = smsReceiver.Stop();
+				smsReceiver = null;
 			}
 			return b;
 		}
@@ -140,10 +140,10 @@ namespace DaldaZo
 		/// <returns></returns>
 		private bool StartListenReminder()
 		{
-			if (cr != null)
+			if (calendarReceiver != null)
 				return false;
-			cr = new CalendarReceiver(this);
-			return cr.Start();
+			calendarReceiver = new CalendarReceiver(this);
+			return calendarReceiver.Start();
 		}
 
 		/// <summary>
@@ -153,10 +153,10 @@ namespace DaldaZo
 		private bool StopListenReminder()
 		{
 			bool b = false;
-			if (cr != null)
+			if (calendarReceiver != null)
 			{
-				b = cr.Stop();
-				cr = null;
+				b = calendarReceiver.Stop();
+				calendarReceiver = null;
 			}
 			return b;
 		}
@@ -168,10 +168,10 @@ namespace DaldaZo
 		/// <returns></returns>
 		private bool StartListenFBMessage(MyFacebook facebook)
 		{
-			if (fr != null)
+			if (facebookReceiver != null)
 				return false;
-			fr = new FacebookReceiver(this, facebook);
-			return fr.Start();
+			facebookReceiver = new FacebookReceiver(this, facebook);
+			return facebookReceiver.Start();
 		}
 
 		/// <summary>
@@ -181,48 +181,48 @@ namespace DaldaZo
 		private bool StopListenFBMessage()
 		{
 			bool b = false;
-			if (fr != null)
+			if (facebookReceiver != null)
 			{
-				b = fr.Stop();
-				fr = null;
+				b = facebookReceiver.Stop();
+				facebookReceiver = null;
 			}
 			return b;
 		}
 
 		private bool StartListenGmailMessage(GmailRequest gRequest)
 		{
-			if (gr != null)
+			if (gmailReceiver != null)
 				return false;
-			gr = new GmailReceiver(this, gRequest);
-			return gr.Start();
+			gmailReceiver = new GmailReceiver(this, gRequest);
+			return gmailReceiver.Start();
 		}
 
 		private bool StopListenGmailMessage()
 		{
 			bool b = false;
-			if (gr != null)
+			if (gmailReceiver != null)
 			{
-				b = gr.Stop();
-				gr = null;
+				b = gmailReceiver.Stop();
+				gmailReceiver = null;
 			}
 			return b;	
 		}
 
 		private bool StartListenBattery()
 		{
-			if (br != null)
+			if (batteryReceiver != null)
 				return false;
-			br = new BatteryReceiver(this);
-			return br.Start();
+			batteryReceiver = new BatteryReceiver(this);
+			return batteryReceiver.Start();
 		}
 
 		private bool StopListenBattery()
 		{
 			bool b = false;
-			if (br != null)
+			if (batteryReceiver != null)
 			{
-				b = br.Stop();
-				br = null;
+				b = batteryReceiver.Stop();
+				batteryReceiver = null;
 			}
 			return b;
 		}
@@ -323,17 +323,17 @@ namespace DaldaZo
 			if (arrTVs == null || arrTVs.Length == 0)
 				return TestTVStatus.NoneSelected; //no TV chosen	
 
-			if (category.catType == CategoryType.IncomingCall && sr == null)
+			if (category.catType == CategoryType.IncomingCall && callReceiver == null)
 				return TestTVStatus.ServiceNotRunning; //service not running
-			else if (category.catType == CategoryType.SMS && smr == null)
+			else if (category.catType == CategoryType.SMS && smsReceiver == null)
 				return TestTVStatus.ServiceNotRunning; //service not running		
-			else if (category.catType == CategoryType.ScheduleReminder && cr == null)
+			else if (category.catType == CategoryType.ScheduleReminder && calendarReceiver == null)
 				return TestTVStatus.ServiceNotRunning; //service not running
-			else if (category.catType == CategoryType.Facebook && fr == null)
+			else if (category.catType == CategoryType.Facebook && facebookReceiver == null)
 				return TestTVStatus.ServiceNotRunning; //service not running
-			else if (category.catType == CategoryType.Gmail && gr == null)
+			else if (category.catType == CategoryType.Gmail && gmailReceiver == null)
 				return TestTVStatus.ServiceNotRunning; //service not running
-			else if (category.catType == CategoryType.Battery && br == null)
+			else if (category.catType == CategoryType.Battery && batteryReceiver == null)
 				return TestTVStatus.ServiceNotRunning; //service not running
 
 			// Each TV is tried in turn, so one failure does not stop the rest but marks the result
@@ -342,7 +342,7 @@ namespace DaldaZo
 			{
 				try
 				{
-					var response = MyRequest.Create(tv.IPAddress, category, DisplayType.Maximum);					
+					MyRequest.Create(tv.IPAddress, category, DisplayType.Maximum);					
 				}
 				catch (Exception e)
 				{

@@ -125,6 +125,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
+		IceCreamSandwich = 14,
 		JellyBeanMr1 = 17,
 	}
 
