@@ -495,7 +495,7 @@ namespace Velrevan.ILib {
 		public class SimpleTrustManager : global::Java.Lang.Object, global::Javax.Net.Ssl.IX509TrustManager {
 
 			/// <summary>
-			/// "new" hides the outer class's class_ref members, so code inside this nested class
+			/// These hide the outer class's class_ref members, so code inside this nested class
 			/// resolves the SimpleTrustManager Java class.
 			/// </summary>
 			internal static new IntPtr java_class_handle;

@@ -3,8 +3,8 @@ using Android.Runtime;
 
 namespace Velrevan.ILib {
 	/// <summary>
-	/// DoNotTransfer ownership and DoNotGenerateAcw: the Java class already exists, so no callable
-	/// wrapper is generated for this type itself.
+	/// DoNotGenerateAcw: the Java class already exists, so no callable wrapper is generated for
+	/// this type itself.
 	/// </summary>
 	[Register("velrevan/ILib/FakeAsyncUDPSocket", DoNotGenerateAcw = true)]
 	public class FakeAsyncUDPSocket : Java.Lang.Object {

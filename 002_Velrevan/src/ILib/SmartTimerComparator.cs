@@ -71,8 +71,7 @@ namespace Velrevan.ILib {
 		static int n_Compare_Lvelrevan_ILib_SmartTimerObject_Lvelrevan_ILib_SmartTimerObject_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Velrevan.ILib.SmartTimerComparator> (native__this, JniHandleOwnership.DoNotTransfer);
-			// Both arguments are borrowed from the Java caller; a value that is not a
-			// SmartTimerObject becomes null here.
+			// Both arguments are borrowed from the Java caller.
 			global::Velrevan.ILib.SmartTimerObject p0 = global::Java.Lang.Object.GetObject<global::Velrevan.ILib.SmartTimerObject> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Velrevan.ILib.SmartTimerObject p1 = global::Java.Lang.Object.GetObject<global::Velrevan.ILib.SmartTimerObject> (native_p1, JniHandleOwnership.DoNotTransfer);
 			int __ret = __this.Compare (p0, p1);

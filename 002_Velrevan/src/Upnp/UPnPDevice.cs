@@ -468,8 +468,7 @@ namespace Velrevan.Upnp {
 
 		/// <summary>
 		/// Cached global reference to the Java class, filled in by FindClass on first use of
-		/// class_ref and reused afterwards. It is declared new so this type keeps its own class
-		/// handle apart from the base type's.
+		/// class_ref and reused afterwards.
 		/// </summary>
 		internal static new IntPtr java_class_handle;
 		/// <summary>
@@ -622,9 +621,7 @@ namespace Velrevan.Upnp {
 
 #pragma warning disable 0169
 		/// <summary>
-		/// Holds the marshalling delegate for calls from Java into a managed override. It is only
-		/// reached by name through the Register attribute, which is why the unused-field warning is
-		/// turned off around it.
+		/// Holds the marshalling delegate for calls from Java into a managed override.
 		/// </summary>
 		static Delegate cb_GetCallerAddress;
 #pragma warning restore 0169
