@@ -1,4 +1,4 @@
-// Example for the licensing binding (001): a ServerManagedPolicy fed server responses, then a
+// Example for the licensing binding: a ServerManagedPolicy fed server responses, then a
 // licence check that the store's licensing service refuses.
 using System;
 using System.IO;

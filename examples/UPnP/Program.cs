@@ -1,4 +1,4 @@
-// Example for the UPnP binding (002): hosts a small device, finds it with a control point, calls its
+// Example for the UPnP binding: hosts a small device, finds it with a control point, calls its
 // action and prints what comes back. Run with VELREVAN_SSDP=127.0.0.1:PORT.
 using System;
 using System.Collections.Generic;
